@@ -1,0 +1,67 @@
+using System;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.UI.HtmlControls;
+using shujuc;
+using System.Data.SqlClient;
+using System.Collections.Generic;
+using sz.exam;
+
+namespace web
+{
+    public partial class ViewPrice : System.Web.UI.Page
+    {
+        public string pri = string.Empty;
+        public model.ConfigDetails config = new model.ConfigDetails();
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            config = new shujuc.ConfigDB().GetSystemConfig();
+            ProductDB r = new ProductDB();
+            model.ProductDetails r2 = r.GetProductDetails(Convert.ToInt32(Request.QueryString["Id"].ToString()));
+            if (config.Ishyck == 0)
+            {
+                pri = "￥" + r2.MemberPrice.ToString("#0.00");
+            }
+            else
+            {
+                if (Request.QueryString["Id"] != null)
+                {
+                    decimal discount = 100.0m;
+                    if (WebUtils.CurrentUser == null)
+                    {
+                        pri = " ";
+                    }
+                    else
+                    {
+                        MemberGroupDB MemberGroupDB = new MemberGroupDB();
+
+                        try
+                        {
+                            discount = decimal.Parse(MemberGroupDB.GetMemberGroupDetails(int.Parse(WebUtils.CurrentUser.GroupId)).Discount);
+                        }
+                        catch
+                        {
+                            discount = 100.0m;
+                        }
+
+                        pri = "￥" + System.Convert.ToString(r2.MemberPrice * (discount / 100.0m)).Remove(System.Convert.ToString(r2.MemberPrice * (discount / 100.0m)).Length - 2, 2) + "¤";
+                    }
+                }
+                else
+                {
+                    pri = "￥¤";
+                }
+            }
+
+        }
+        public string GetCurrency()
+        {
+            CurrencyDB CurrencyDB = new CurrencyDB();
+            return CurrencyDB.GetDefaultCurrencySign();
+        }
+
+    }
+}

@@ -1,0 +1,17 @@
+using System;
+using System.Web;
+using System.Web.SessionState;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.HtmlControls;
+namespace web
+{
+    public partial class WebForm1 : System.Web.UI.Page
+    {
+        protected System.Web.UI.HtmlControls.HtmlForm form1;
+
+        protected void Page_Load(object sender, System.EventArgs e)
+        {
+        }
+    }
+}
