@@ -78,5 +78,12 @@ namespace model
             set { passed = value; }
         }
 
+        private int sjid;
+        public int Sjid
+        {
+            get { return sjid; }
+            set { sjid = value; }
+        }
+
     }
 }

@@ -51,6 +51,12 @@ namespace model
              get { return _infirstpage; }
              set { _infirstpage= value; }
          }  
+         private int _sjid;
+         public  int Sjid
+         {
+             get { return _sjid; }
+             set { _sjid= value; }
+         }  
 
          #endregion
     }

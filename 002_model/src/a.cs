@@ -371,6 +371,8 @@ namespace model
         private int _isvoid;
         private int _lx;
         private int _mid;
+        private string _areaname;
+        private string _pic;
         public int Id
         {
             get
@@ -597,6 +599,28 @@ namespace model
             set
             {
                 _mid = value;
+            }
+        }
+        public string Areaname
+        {
+            get
+            {
+                return _areaname;
+            }
+            set
+            {
+                _areaname = value;
+            }
+        }
+        public string Pic
+        {
+            get
+            {
+                return _pic;
+            }
+            set
+            {
+                _pic = value;
             }
         }
     }
@@ -1554,6 +1578,30 @@ namespace model
             set
             {
                 _isdy = value;
+            }
+        }
+        private decimal _lowp;
+        private decimal _hightp;
+        public decimal Lowp
+        {
+            get
+            {
+                return _lowp;
+            }
+            set
+            {
+                _lowp = value;
+            }
+        }
+        public decimal Hightp
+        {
+            get
+            {
+                return _hightp;
+            }
+            set
+            {
+                _hightp = value;
             }
         }
     }
