@@ -136,5 +136,26 @@ namespace tests
             Page = response.Content.ReadAsStringAsync().Result;
             return response;
         }
+
+        public HttpResponseMessage LogIn(string name, string password)
+        {
+            Get("Company_login.aspx");
+            return Post("Company_login.aspx", "Login1$txtName", name, "Login1$txtPassword", password, "Login1$btnLogin", "Login");
+        }
+    }
+
+    /// <summary>
+    /// Runs SQL on the test database, for the settings that no page changes.
+    /// </summary>
+    public static class Db
+    {
+        public static void Execute(string sql)
+        {
+            using (var connection = new System.Data.SqlClient.SqlConnection(shujuc.ConnectionString.GetConnectionString()))
+            {
+                connection.Open();
+                new System.Data.SqlClient.SqlCommand(sql, connection).ExecuteNonQuery();
+            }
+        }
     }
 }

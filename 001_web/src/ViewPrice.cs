@@ -8,7 +8,6 @@ using System.Web.UI.HtmlControls;
 using shujuc;
 using System.Data.SqlClient;
 using System.Collections.Generic;
-using sz.exam;
 
 namespace web
 {
