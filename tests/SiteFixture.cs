@@ -157,5 +157,14 @@ namespace tests
                 new System.Data.SqlClient.SqlCommand(sql, connection).ExecuteNonQuery();
             }
         }
+
+        public static string Scalar(string sql)
+        {
+            using (var connection = new System.Data.SqlClient.SqlConnection(shujuc.ConnectionString.GetConnectionString()))
+            {
+                connection.Open();
+                return System.Convert.ToString(new System.Data.SqlClient.SqlCommand(sql, connection).ExecuteScalar());
+            }
+        }
     }
 }

@@ -39,5 +39,21 @@ namespace web
         {
             return key;
         }
+
+        /// <summary>
+        /// The script that shows a message box.
+        /// </summary>
+        public static string ShowMsg(string message)
+        {
+            return "<script language='javascript'>alert('" + message.Replace("\\", "\\\\").Replace("'", "\\'") + "');</script>";
+        }
+
+        /// <summary>
+        /// The script that sends the browser to another address.
+        /// </summary>
+        public static string Redirect(string url)
+        {
+            return "<script language='javascript'>window.location.href='" + url.Replace("'", "\\'") + "';</script>";
+        }
     }
 }

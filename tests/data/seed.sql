@@ -6,3 +6,5 @@ INSERT INTO Member (Name, Password, GroupId) VALUES ('bob', '2bb80d537b1da3e38bd
 INSERT INTO Member (Name, Password, GroupId) VALUES ('admin', '2bb80d537b1da3e38bd30361aa855686bde0eacd7162fef6a25fe97bf527a25b', 1);
 INSERT INTO Currency (Name, Sign, IsDefault) VALUES ('Yuan', 'CNY', 1);
 INSERT INTO Product (Name, MemberPrice) VALUES ('Green tea', 125.00);
+INSERT INTO Admin (MemberID, Power, Flag) VALUES (3, 'all', 1);
+INSERT INTO supply (CompanyName) VALUES ('Tea farm');
