@@ -31,5 +31,30 @@ namespace shujuc
 			myReader.Close();
 			return product;
 		}
+
+		/// <summary>
+		/// 团购商品: the products a member signed up for in a group buy of this state.
+		/// </summary>
+		public DataSet gettgsp(string memberID, int status)
+		{
+			SqlCommand myCommand = new SqlCommand("SELECT p.ProductID, p.Name, p.MemberPrice, g.Quantity, g.AddTime FROM GroupBuy g INNER JOIN Product p ON p.ProductID = g.ProductID WHERE g.MemberID = @MemberID AND g.Status = @Status ORDER BY g.GroupBuyID", new SqlConnection(ConnectionString.GetConnectionString()));
+			myCommand.Parameters.AddWithValue("@MemberID", int.Parse(memberID));
+			myCommand.Parameters.AddWithValue("@Status", status);
+			DataSet ds = new DataSet();
+			new SqlDataAdapter(myCommand).Fill(ds);
+			return ds;
+		}
+
+		/// <summary>
+		/// Every member's sign-up for a product's group buy.
+		/// </summary>
+		public DataSet getAlltgsp(int productID)
+		{
+			SqlCommand myCommand = new SqlCommand("SELECT m.Name, g.Quantity, g.AddTime, g.Status FROM GroupBuy g INNER JOIN Member m ON m.MemberID = g.MemberID WHERE g.ProductID = @ProductID ORDER BY g.GroupBuyID", new SqlConnection(ConnectionString.GetConnectionString()));
+			myCommand.Parameters.AddWithValue("@ProductID", productID);
+			DataSet ds = new DataSet();
+			new SqlDataAdapter(myCommand).Fill(ds);
+			return ds;
+		}
 	}
 }

@@ -65,7 +65,7 @@ namespace web.Template.moban
             try
             {
                 string rv = b.af("PAB0AGEAYgBsAGUAPgA=");
-                OleDbDataReader reader = new OrderReviewDB().GetOrderReviewsReply(WebUtils.CurrentUser.MemberID);
+                System.Data.SqlClient.SqlDataReader reader = new OrderReviewDB().GetOrderReviewsReply(WebUtils.CurrentUser.MemberID);
                 while (reader.Read())
                 {
                     string ordid = reader[1].ToString();

@@ -1,0 +1,11 @@
+using System.Web.UI;
+
+namespace web.Template.moban.Modules
+{
+    /// <summary>
+    /// The member pages' menu.
+    /// </summary>
+    public class MemberMenu : UserControl
+    {
+    }
+}
