@@ -25,6 +25,9 @@ namespace tests
             string page = File.ReadAllText(Path.Combine(SiteFixture.Root, "001_web", "src", "html", "index.html"));
             Assert.Contains("<title>Shop</title>", page);
             Assert.Contains("<script>track(1)</script>", page);
+            page = File.ReadAllText(Path.Combine(SiteFixture.Root, "001_web", "src", "html", "popularpro.html"));
+            Assert.Contains("<ul><li>Green tea CNY125.00</li></ul>", page);
+            Assert.Contains("<script>track(1)</script>", page);
 
             browser.Post("admin/Statistics.aspx", "txtCode", "<script>track(1)</script>", "txtLoginLine", "http://stats.test/login", "btnCancel", "Clear");
             model.ConfigDetails config = new ConfigDB().GetSystemConfig();

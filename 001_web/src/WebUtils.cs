@@ -55,5 +55,84 @@ namespace web
         {
             return "<script language='javascript'>window.location.href='" + url.Replace("'", "\\'") + "';</script>";
         }
+   
+        /// <summary>
+        /// The text cut to at most length characters, with "..." where it was cut.
+        /// </summary>
+        public static string CutString1(string text, int length)
+        {
+            return text.Length <= length ? text : text.Substring(0, length) + "...";
+        }
+
+        /// <summary>
+        /// 货币符号: the default currency's sign.
+        /// </summary>
+        public static string gethb()
+        {
+            return new CurrencyDB().GetDefaultCurrencySign();
+        }
+
+        /// <summary>
+        /// The content of an advertisement slot while it is open, else "".
+        /// </summary>
+        public static string GetAD(int adID)
+        {
+            ADDetails ad = new ADDB().GetADDetails(adID);
+            return ad.IsOpen ? ad.Content : "";
+        }
+
+        /// <summary>
+        /// A rating of 0 to 5 as stars.
+        /// </summary>
+        public static string GetRating(int rating)
+        {
+            rating = Math.Max(0, Math.Min(5, rating));
+            return new string('★', rating) + new string('☆', 5 - rating);
+        }
+
+        /// <summary>
+        /// How many products on sale a category has.
+        /// </summary>
+        public static string ProductNum(string categoryID)
+        {
+            return new ProductDB().GetCategoryProductsTable(int.Parse(categoryID)).Rows.Count.ToString();
+        }
+
+        /// <summary>
+        /// The names of the categories as a list.
+        /// </summary>
+        public static string CategoryList(System.Data.DataTable categories)
+        {
+            string list = "<ul>";
+            foreach (System.Data.DataRow row in categories.Rows)
+            {
+                list += "<li>" + HttpUtility.HtmlEncode(row["Name"]) + "</li>";
+            }
+            return list + "</ul>";
+        }
+
+        /// <summary>
+        /// The shown top-level categories as a list.
+        /// </summary>
+        public static string GetCategories()
+        {
+            return CategoryList(new CategoryDB().GetSubCategoriess(0));
+        }
+
+        /// <summary>
+        /// 信息中心: the titles of the newest articles of a category (0 for all), cut to
+        /// titleLength in a span of the class titleClass, each between itemStart and itemEnd, with
+        /// the date when showDate is not 0.
+        /// </summary>
+        public static string GetNewss(int categoryID, int count, int titleLength, string titleClass, string itemStart, string itemEnd, int showDate)
+        {
+            string list = "";
+            foreach (System.Data.DataRow row in new NewsDB().GetNewsTable(categoryID, count).Rows)
+            {
+                list += itemStart + "<span class=\"" + titleClass + "\">" + HttpUtility.HtmlEncode(CutString1(row["Title"].ToString(), titleLength)) + "</span>"
+                    + (showDate != 0 ? " " + ((DateTime)row["AddTime"]).ToString("yyyy-MM-dd") : "") + itemEnd;
+            }
+            return list;
+        }
     }
 }

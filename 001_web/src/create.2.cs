@@ -210,7 +210,7 @@ public partial class Create
 
       String lastt = "";
       int cidd1 = Convert.ToInt32(cidd.ToString());
-      OleDbDataReader sdr1 = new ProductDB().GetTopList(cidd1, StringDecoder.Decode("SABvAHQA"), 10);
+      System.Data.SqlClient.SqlDataReader sdr1 = new ProductDB().GetTopList(cidd1, StringDecoder.Decode("SABvAHQA"), 10);
       while (sdr1.Read())
       {
           lastt = lastt + StringDecoder.Decode("IAA8AGwAaQA+ADwAZABsAD4APABkAHQAPgA8AGEAIAAgAHQAYQByAGcAZQB0AD0AIgBfAGIAbABhAG4AawAiACAAaAByAGUAZgA9ACcALgAuAC8AcAByAG8ASQBuAGYAbwAvAHAAcgBvAEkAbgBmAG8AXwA=") + sdr1[StringDecoder.Decode("UAByAG8AZAB1AGMAdABJAEQA")].ToString() + StringDecoder.Decode("") + sdr1[StringDecoder.Decode("")].ToString() + StringDecoder.Decode("") + sdr1[StringDecoder.Decode("TgBhAG0AZQA=")].ToString() + StringDecoder.Decode("") + GetResourceString(StringDecoder.Decode("")) + StringDecoder.Decode("Gv88AGUAbQA+AA==") + WebUtils.gethb() + StringDecoder.Decode("") + string.Format(StringDecoder.Decode(""), sdr1[StringDecoder.Decode("")]).ToString() + StringDecoder.Decode("") + sdr1[StringDecoder.Decode("UAByAG8AZAB1AGMAdABJAEQA")].ToString() + StringDecoder.Decode("") + sdr1[StringDecoder.Decode("TgBhAG0AZQA=")].ToString() + StringDecoder.Decode("PABmAG8AbgB0ACAAYwBvAGwAbwByAD0AIgAjADYANgA5ADkAQwBDACIAIAA+AA==") + sdr1[StringDecoder.Decode("UwBoAG8AcgB0AEQAZQBzAGMA")].ToString() + StringDecoder.Decode("PAAvAGYAbwBuAHQAPgA8AC8AYQA+ADwALwBkAGQAPgA8AC8AZABsAD4APAAvAGwAaQA+AA==");
@@ -218,7 +218,7 @@ public partial class Create
       sdr1.Close();
 
       String lastt1 = "";
-      OleDbDataReader sdr2 = new ProductDB().GetTopList(Convert.ToInt32(cidd.ToString()), StringDecoder.Decode("UwBwAGUAYwBpAGEAbABPAGYAZgBlAHIA"), 10);
+      System.Data.SqlClient.SqlDataReader sdr2 = new ProductDB().GetTopList(Convert.ToInt32(cidd.ToString()), StringDecoder.Decode("UwBwAGUAYwBpAGEAbABPAGYAZgBlAHIA"), 10);
       while (sdr2.Read())
       {
           lastt1 = lastt1 + StringDecoder.Decode("IAA8AGwAaQA+ADwAZABsAD4APABkAHQAPgA8AGEAIAAgAHQAYQByAGcAZQB0AD0AIgBfAGIAbABhAG4AawAiACAAaAByAGUAZgA9ACcALgAuAC8AcAByAG8ASQBuAGYAbwAvAHAAcgBvAEkAbgBmAG8AXwA=") + sdr2[StringDecoder.Decode("UAByAG8AZAB1AGMAdABJAEQA")].ToString() + StringDecoder.Decode("") + sdr2[StringDecoder.Decode("")].ToString() + StringDecoder.Decode("") + sdr2[StringDecoder.Decode("TgBhAG0AZQA=")].ToString() + StringDecoder.Decode("") + GetResourceString(StringDecoder.Decode("")) + StringDecoder.Decode("Gv88AGUAbQA+AA==") + WebUtils.gethb() + StringDecoder.Decode("") + string.Format(StringDecoder.Decode(""), sdr2[StringDecoder.Decode("")]).ToString() + StringDecoder.Decode("") + sdr2[StringDecoder.Decode("UAByAG8AZAB1AGMAdABJAEQA")].ToString() + StringDecoder.Decode("") + sdr2[StringDecoder.Decode("TgBhAG0AZQA=")].ToString() + StringDecoder.Decode("PABmAG8AbgB0ACAAYwBvAGwAbwByAD0AIgAjADYANgA5ADkAQwBDACIAIAA+AA==") + sdr2[StringDecoder.Decode("UwBoAG8AcgB0AEQAZQBzAGMA")].ToString() + StringDecoder.Decode("PAAvAGYAbwBuAHQAPgA8AC8AYQA+ADwALwBkAGQAPgA8AC8AZABsAD4APAAvAGwAaQA+AA==");
@@ -854,7 +854,7 @@ public partial class Create
                   }
                   String lastt = "";
                   int cidd1 = Convert.ToInt32(cidd.ToString());
-                  OleDbDataReader sdr1 = new ProductDB().GetTopList(cidd1, StringDecoder.Decode(""), 10);
+                  System.Data.SqlClient.SqlDataReader sdr1 = new ProductDB().GetTopList(cidd1, StringDecoder.Decode(""), 10);
                   while (sdr1.Read())
                   {
                       lastt = lastt + StringDecoder.Decode("IAA8AGwAaQA+ADwAZABsAD4APABkAHQAPgA8AGEAIAAgAHQAYQByAGcAZQB0AD0AIgBfAGIAbABhAG4AawAiACAAaAByAGUAZgA9ACcALgAuAC8AcAByAG8ASQBuAGYAbwAvAHAAcgBvAEkAbgBmAG8AXwA=") + sdr1[StringDecoder.Decode("UAByAG8AZAB1AGMAdABJAEQA")].ToString() + StringDecoder.Decode("") + sdr1[StringDecoder.Decode("")].ToString() + StringDecoder.Decode("") + sdr1[StringDecoder.Decode("TgBhAG0AZQA=")].ToString() + StringDecoder.Decode("") + GetResourceString(StringDecoder.Decode("")) + StringDecoder.Decode("Gv88AGUAbQA+AA==") + WebUtils.gethb() + StringDecoder.Decode("") + string.Format(StringDecoder.Decode(""), sdr1[StringDecoder.Decode("")]).ToString() + StringDecoder.Decode("") + sdr1[StringDecoder.Decode("UAByAG8AZAB1AGMAdABJAEQA")].ToString() + StringDecoder.Decode("") + sdr1[StringDecoder.Decode("TgBhAG0AZQA=")].ToString() + StringDecoder.Decode("PABmAG8AbgB0ACAAYwBvAGwAbwByAD0AIgAjADYANgA5ADkAQwBDACIAIAA+AA==") + sdr1[StringDecoder.Decode("UwBoAG8AcgB0AEQAZQBzAGMA")].ToString() + StringDecoder.Decode("PAAvAGYAbwBuAHQAPgA8AC8AYQA+ADwALwBkAGQAPgA8AC8AZABsAD4APAAvAGwAaQA+AA==");
@@ -862,7 +862,7 @@ public partial class Create
                   sdr1.Close();
 
                   String lastt1 = "";
-                  OleDbDataReader sdr2 = new ProductDB().GetTopList(Convert.ToInt32(cidd.ToString()), StringDecoder.Decode("UwBwAGUAYwBpAGEAbABPAGYAZgBlAHIA"), 10);
+                  System.Data.SqlClient.SqlDataReader sdr2 = new ProductDB().GetTopList(Convert.ToInt32(cidd.ToString()), StringDecoder.Decode("UwBwAGUAYwBpAGEAbABPAGYAZgBlAHIA"), 10);
                   while (sdr2.Read())
                   {
                       lastt1 = lastt1 + StringDecoder.Decode("IAA8AGwAaQA+ADwAZABsAD4APABkAHQAPgA8AGEAIAAgAHQAYQByAGcAZQB0AD0AIgBfAGIAbABhAG4AawAiACAAaAByAGUAZgA9ACcALgAuAC8AcAByAG8ASQBuAGYAbwAvAHAAcgBvAEkAbgBmAG8AXwA=") + sdr2[StringDecoder.Decode("UAByAG8AZAB1AGMAdABJAEQA")].ToString() + StringDecoder.Decode("") + sdr2[StringDecoder.Decode("")].ToString() + StringDecoder.Decode("") + sdr2[StringDecoder.Decode("TgBhAG0AZQA=")].ToString() + StringDecoder.Decode("") + GetResourceString(StringDecoder.Decode("")) + StringDecoder.Decode("Gv88AGUAbQA+AA==") + WebUtils.gethb() + StringDecoder.Decode("") + string.Format(StringDecoder.Decode(""), sdr2[StringDecoder.Decode("")]).ToString() + StringDecoder.Decode("") + sdr2[StringDecoder.Decode("UAByAG8AZAB1AGMAdABJAEQA")].ToString() + StringDecoder.Decode("") + sdr2[StringDecoder.Decode("TgBhAG0AZQA=")].ToString() + StringDecoder.Decode("PABmAG8AbgB0ACAAYwBvAGwAbwByAD0AIgAjADYANgA5ADkAQwBDACIAIAA+AA==") + sdr2[StringDecoder.Decode("UwBoAG8AcgB0AEQAZQBzAGMA")].ToString() + StringDecoder.Decode("PAAvAGYAbwBuAHQAPgA8AC8AYQA+ADwALwBkAGQAPgA8AC8AZABsAD4APAAvAGwAaQA+AA==");

@@ -21,5 +21,18 @@ namespace shujuc
 			myConnection.Close();
 			return sign == null ? "" : sign.ToString();
 		}
+
+		/// <summary>
+		/// 设置默认货币: this currency becomes the only default one
+		/// </summary>
+		public void SetDefaultCurrency(int currencyID)
+		{
+			SqlConnection myConnection = new SqlConnection(ConnectionString.GetConnectionString());
+			SqlCommand myCommand = new SqlCommand("UPDATE Currency SET IsDefault = CASE WHEN CurrencyID = @CurrencyID THEN 1 ELSE 0 END", myConnection);
+			myCommand.Parameters.AddWithValue("@CurrencyID", currencyID);
+			myConnection.Open();
+			myCommand.ExecuteNonQuery();
+			myConnection.Close();
+		}
 	}
 }

@@ -94,5 +94,18 @@ namespace shujuc
 			myConnection.Close();
 			return Convert.ToString(orderNo);
 		}
+
+		/// <summary>
+		/// 热销商品: the best-selling products of a category, as (Sales, ProductID), best first
+		/// </summary>
+		public DataSet GetMaxSaleProductt(int top, int categoryID)
+		{
+			SqlCommand myCommand = new SqlCommand("SELECT TOP (@Top) SUM(Quantity) AS Sales, ProductID FROM OrderProduct WHERE ProductID IN (SELECT ProductID FROM CatProduct WHERE CategoryID = @CategoryID) GROUP BY ProductID ORDER BY SUM(Quantity) DESC, ProductID", new SqlConnection(ConnectionString.GetConnectionString()));
+			myCommand.Parameters.AddWithValue("@Top", top);
+			myCommand.Parameters.AddWithValue("@CategoryID", categoryID);
+			DataSet ds = new DataSet();
+			ds.Tables.Add(Fill(myCommand));
+			return ds;
+		}
 	}
 }

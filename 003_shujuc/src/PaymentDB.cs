@@ -28,5 +28,19 @@ namespace shujuc
 			myReader.Close();
 			return payment;
 		}
+
+		/// <summary>
+		/// 生效或失效: 1 in effect, 0 not
+		/// </summary>
+		public void ChangePaymentStatus(int paymentID, int status)
+		{
+			SqlConnection myConnection = new SqlConnection(ConnectionString.GetConnectionString());
+			SqlCommand myCommand = new SqlCommand("UPDATE Payment SET Status = @Status WHERE PaymentID = @PaymentID", myConnection);
+			myCommand.Parameters.AddWithValue("@Status", status);
+			myCommand.Parameters.AddWithValue("@PaymentID", paymentID);
+			myConnection.Open();
+			myCommand.ExecuteNonQuery();
+			myConnection.Close();
+		}
 	}
 }

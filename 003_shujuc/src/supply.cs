@@ -25,5 +25,19 @@ namespace shujuc
 			myCommand.ExecuteNonQuery();
 			myConnection.Close();
 		}
+
+		/// <summary>
+		/// 是否关闭: the supplier's Isclose, 1 when its shop is closed
+		/// </summary>
+		public int GetCloseByID(int id)
+		{
+			SqlConnection myConnection = new SqlConnection(ConnectionString.GetConnectionString());
+			SqlCommand myCommand = new SqlCommand("SELECT Isclose FROM supply WHERE Id = @Id", myConnection);
+			myCommand.Parameters.AddWithValue("@Id", id);
+			myConnection.Open();
+			int isclose = Convert.ToInt32(myCommand.ExecuteScalar());
+			myConnection.Close();
+			return isclose;
+		}
 	}
 }
