@@ -41,12 +41,8 @@ namespace shujuc
 		/// </summary>
 		public DataSet gettgsp(string memberID, int status)
 		{
-			SqlCommand myCommand = new SqlCommand("SELECT p.ProductID, p.Name, p.MemberPrice, g.Quantity, g.AddTime FROM GroupBuy g INNER JOIN Product p ON p.ProductID = g.ProductID WHERE g.MemberID = @MemberID AND g.Status = @Status ORDER BY g.GroupBuyID", new SqlConnection(ConnectionString.GetConnectionString()));
-			myCommand.Parameters.AddWithValue("@MemberID", int.Parse(memberID));
-			myCommand.Parameters.AddWithValue("@Status", status);
-			DataSet ds = new DataSet();
-			new SqlDataAdapter(myCommand).Fill(ds);
-			return ds;
+			return Fill("SELECT p.ProductID, p.Name, p.MemberPrice, g.Quantity, g.AddTime FROM GroupBuy g INNER JOIN Product p ON p.ProductID = g.ProductID WHERE g.MemberID = @MemberID AND g.Status = @Status ORDER BY g.GroupBuyID",
+				new SqlParameter("@MemberID", int.Parse(memberID)), new SqlParameter("@Status", status));
 		}
 
 		/// <summary>
@@ -54,11 +50,8 @@ namespace shujuc
 		/// </summary>
 		public DataSet getAlltgsp(int productID)
 		{
-			SqlCommand myCommand = new SqlCommand("SELECT m.Name, g.Quantity, g.AddTime, g.Status FROM GroupBuy g INNER JOIN Member m ON m.MemberID = g.MemberID WHERE g.ProductID = @ProductID ORDER BY g.GroupBuyID", new SqlConnection(ConnectionString.GetConnectionString()));
-			myCommand.Parameters.AddWithValue("@ProductID", productID);
-			DataSet ds = new DataSet();
-			new SqlDataAdapter(myCommand).Fill(ds);
-			return ds;
+			return Fill("SELECT m.Name, g.Quantity, g.AddTime, g.Status FROM GroupBuy g INNER JOIN Member m ON m.MemberID = g.MemberID WHERE g.ProductID = @ProductID ORDER BY g.GroupBuyID",
+				new SqlParameter("@ProductID", productID));
 		}
 
 		private const string ProductColumns = "SELECT ProductID, Name, MemberPrice, MarketPrice, ThumbnailImg, Brand, AddTime, Status, IsForSale, IsCommend, IsSpecialOffer, IsHot, IsVirtual FROM Product";
