@@ -5,7 +5,7 @@ set -euo pipefail
 cd "$(dirname "$0")/.."
 root=$PWD
 bash scripts/install.sh
-[ -f 001_web/src/bin/web.dll ] || dotnet build shop.slnx
+dotnet build shop.slnx
 mkdir -p .run
 for name in nginx fastcgi db; do
   if [ -f .run/$name.pid ]; then kill "$(cat .run/$name.pid)" 2>/dev/null || true; rm -f .run/$name.pid; fi
