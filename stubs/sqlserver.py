@@ -223,16 +223,19 @@ def read_plp(data, pos):
         pos += size
 
 
+def read_bytelen(data, pos):
+    n = data[pos]
+    return (data[pos + 1:pos + 1 + n] if n else None), pos + 1 + n
+
+
 def read_param_value(data, pos):
     kind = data[pos]
     pos += 1
     if kind in (0x26, 0x68, 0x6D, 0x6E, 0x6F):          # INTN BITN FLTN MONEYN DATETIMN
-        pos += 1
-        n = data[pos]
-        raw = data[pos + 1:pos + 1 + n]
-        pos += 1 + n
-        if n == 0:
+        raw, pos = read_bytelen(data, pos + 1)
+        if raw is None:
             return None, pos
+        n = len(raw)
         if kind == 0x26:
             return int.from_bytes(raw, 'little', signed=True), pos
         if kind == 0x68:
@@ -252,21 +255,15 @@ def read_param_value(data, pos):
         return when.strftime('%Y-%m-%d %H:%M:%S.%f')[:-3], pos
     if kind in (0x6A, 0x6C):                              # DECIMALN NUMERICN
         scale = data[pos + 2]
-        pos += 3
-        n = data[pos]
-        raw = data[pos + 1:pos + 1 + n]
-        pos += 1 + n
-        if n == 0:
+        raw, pos = read_bytelen(data, pos + 3)
+        if raw is None:
             return None, pos
         number = int.from_bytes(raw[1:], 'little') * (1 if raw[0] else -1)
         return str(decimal.Decimal(number).scaleb(-scale)), pos
     if kind == 0x2A:                                      # DATETIME2N
         scale = data[pos]
-        pos += 1
-        n = data[pos]
-        raw = data[pos + 1:pos + 1 + n]
-        pos += 1 + n
-        if n == 0:
+        raw, pos = read_bytelen(data, pos + 1)
+        if raw is None:
             return None, pos
         time = int.from_bytes(raw[:-3], 'little') / 10 ** scale
         days = int.from_bytes(raw[-3:], 'little')
