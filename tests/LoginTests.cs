@@ -11,7 +11,7 @@ namespace tests
             var browser = new Browser();
             browser.LogIn("alice", "secret");
             browser.Get("ViewPrice.aspx?Id=1");
-            Assert.Equal("￥100.0¤CNY", browser.Page.Trim());
+            Assert.Equal("￥100.00¤CNY", browser.Page.Trim());
         }
 
         [Theory]
@@ -24,6 +24,14 @@ namespace tests
             Assert.Contains("<span id=\"Login1_lblMessage\">" + message + "</span>", browser.Page);
             browser.Get("ViewPrice.aspx?Id=1");
             Assert.Equal(" CNY", browser.Page.TrimEnd());
+        }
+
+        [Fact]
+        public void ViewPriceWithoutAProductIdGivesTheBarePrice()
+        {
+            var browser = new Browser();
+            Assert.Equal(System.Net.HttpStatusCode.OK, browser.Get("ViewPrice.aspx").StatusCode);
+            Assert.Equal("￥¤CNY", browser.Page.Trim());
         }
 
         [Fact]

@@ -19,14 +19,15 @@ namespace web
         {
             config = new shujuc.ConfigDB().GetSystemConfig();
             ProductDB r = new ProductDB();
-            model.ProductDetails r2 = r.GetProductDetails(Convert.ToInt32(Request.QueryString["Id"].ToString()));
-            if (config.Ishyck == 0)
+            int id;
+            model.ProductDetails r2 = int.TryParse(Request.QueryString["Id"], out id) ? r.GetProductDetails(id) : null;
+            if (config.Ishyck == 0 && r2 != null)
             {
                 pri = "￥" + r2.MemberPrice.ToString("#0.00");
             }
             else
             {
-                if (Request.QueryString["Id"] != null)
+                if (r2 != null)
                 {
                     decimal discount = 100.0m;
                     if (WebUtils.CurrentUser == null)
@@ -46,7 +47,7 @@ namespace web
                             discount = 100.0m;
                         }
 
-                        pri = "￥" + System.Convert.ToString(r2.MemberPrice * (discount / 100.0m)).Remove(System.Convert.ToString(r2.MemberPrice * (discount / 100.0m)).Length - 2, 2) + "¤";
+                        pri = "￥" + (r2.MemberPrice * (discount / 100.0m)).ToString("#0.00") + "¤";
                     }
                 }
                 else
