@@ -35,13 +35,14 @@ namespace shujuc
 			SqlConnection myConnection = new SqlConnection(ConnectionString.GetConnectionString());
 			ConfigDB.RENSALIO_CheckSql();	
 			myConnection.Open();
-			SqlCommand myCommand=new SqlCommand(Encoding.GetString("UwBFAEwARQBDAFQAIABNAGEAeAAoAEwAaQBuAGsASQBEACkAIAArACAAMQAgAEYAUgBPAE0AIABMAGkAbgBrAA=="),myConnection);
-			string tempMax=myCommand.ExecuteScalar().ToString();
-			int i=int.Parse((tempMax=="")?Encoding.GetString("MQA="):tempMax.ToString());
-			int sort=i;
-			SqlCommand myCommand2=new SqlCommand(Encoding.GetString("SQBOAFMARQBSAFQAIABJAE4AVABPACAATABpAG4AawAgACgATABpAG4AawBJAEQALABbAE4AYQBtAGUAXQAsAFUAcgBsACwAUgBlAG0AYQByAGsALABMAG8AZwBvACwAQQBkAGQAVABpAG0AZQAsAFMAbwByAHQALABIAG8AbQBlACwAUABhAHMAcwBlAGQAKQAgAFYAQQBMAFUARQBTACAAKAA=") + i + Encoding.GetString("LAAnAA==")+name.Replace(Encoding.GetString("JwA="),Encoding.GetString("JwAnAA=="))+"','"+url.Replace(Encoding.GetString("JwA="),Encoding.GetString("JwAnAA=="))+"','"+remark.Replace(Encoding.GetString("JwA="),Encoding.GetString("JwAnAA=="))+"','"+logo.Replace(Encoding.GetString("JwA="),Encoding.GetString("JwAnAA=="))+"','"+addTime+Encoding.GetString("JwAsAA==")+sort+Encoding.GetString("LAA=")+(home?Encoding.GetString("MQA="):Encoding.GetString("MAA="))+Encoding.GetString("LAA=")+(passed?Encoding.GetString("MQA="):Encoding.GetString("MAA="))+Encoding.GetString("KQA="),myConnection);
+			int i=-1;
 			try
 			{
+				SqlCommand myCommand=new SqlCommand(Encoding.GetString("UwBFAEwARQBDAFQAIABNAGEAeAAoAEwAaQBuAGsASQBEACkAIAArACAAMQAgAEYAUgBPAE0AIABMAGkAbgBrAA=="),myConnection);
+				string tempMax=myCommand.ExecuteScalar().ToString();
+				i=int.Parse((tempMax=="")?Encoding.GetString("MQA="):tempMax.ToString());
+				int sort=i;
+				SqlCommand myCommand2=new SqlCommand(Encoding.GetString("SQBOAFMARQBSAFQAIABJAE4AVABPACAATABpAG4AawAgACgATABpAG4AawBJAEQALABbAE4AYQBtAGUAXQAsAFUAcgBsACwAUgBlAG0AYQByAGsALABMAG8AZwBvACwAQQBkAGQAVABpAG0AZQAsAFMAbwByAHQALABIAG8AbQBlACwAUABhAHMAcwBlAGQAKQAgAFYAQQBMAFUARQBTACAAKAA=") + i + Encoding.GetString("LAAnAA==")+name.Replace(Encoding.GetString("JwA="),Encoding.GetString("JwAnAA=="))+"','"+url.Replace(Encoding.GetString("JwA="),Encoding.GetString("JwAnAA=="))+"','"+remark.Replace(Encoding.GetString("JwA="),Encoding.GetString("JwAnAA=="))+"','"+logo.Replace(Encoding.GetString("JwA="),Encoding.GetString("JwAnAA=="))+"','"+addTime+Encoding.GetString("JwAsAA==")+sort+Encoding.GetString("LAA=")+(home?Encoding.GetString("MQA="):Encoding.GetString("MAA="))+Encoding.GetString("LAA=")+(passed?Encoding.GetString("MQA="):Encoding.GetString("MAA="))+Encoding.GetString("KQA="),myConnection);
 				myCommand2.ExecuteNonQuery();
 			}
 			catch
@@ -73,13 +74,14 @@ namespace shujuc
 			SqlConnection myConnection = new SqlConnection(ConnectionString.GetConnectionString());
 			ConfigDB.RENSALIO_CheckSql();	
 			myConnection.Open();
-			SqlCommand myCommand=new SqlCommand(Encoding.GetString("UwBFAEwARQBDAFQAIABNAGEAeAAoAEwAaQBuAGsASQBEACkAIAArACAAMQAgAEYAUgBPAE0AIABMAGkAbgBrAA=="),myConnection);
-			string tempMax=myCommand.ExecuteScalar().ToString();
-			int i=int.Parse((tempMax=="")?Encoding.GetString("MQA="):tempMax.ToString());
-			int sort=i;
-			SqlCommand myCommand2=new SqlCommand(Encoding.GetString("SQBOAFMARQBSAFQAIABJAE4AVABPACAATABpAG4AawAgACgATABpAG4AawBJAEQALABbAE4AYQBtAGUAXQAsAFUAcgBsACwAUgBlAG0AYQByAGsALABMAG8AZwBvACwAQQBkAGQAVABpAG0AZQAsAFMAbwByAHQALABzAGoAaQBkACwASABvAG0AZQAsAFAAYQBzAHMAZQBkACkAIABWAEEATABVAEUAUwAgACgA") + i + Encoding.GetString("LAAnAA==")+name.Replace(Encoding.GetString("JwA="),Encoding.GetString("JwAnAA=="))+"','"+url.Replace(Encoding.GetString("JwA="),Encoding.GetString("JwAnAA=="))+"','"+remark.Replace(Encoding.GetString("JwA="),Encoding.GetString("JwAnAA=="))+"','"+logo.Replace(Encoding.GetString("JwA="),Encoding.GetString("JwAnAA=="))+"','"+addTime+Encoding.GetString("JwAsAA==")+sort+Encoding.GetString("LAA=")+sid+Encoding.GetString("LAA=")+(home?Encoding.GetString("MQA="):Encoding.GetString("MAA="))+Encoding.GetString("LAA=")+(passed?Encoding.GetString("MQA="):Encoding.GetString("MAA="))+Encoding.GetString("KQA="),myConnection);
+			int i=-1;
 			try
 			{
+				SqlCommand myCommand=new SqlCommand(Encoding.GetString("UwBFAEwARQBDAFQAIABNAGEAeAAoAEwAaQBuAGsASQBEACkAIAArACAAMQAgAEYAUgBPAE0AIABMAGkAbgBrAA=="),myConnection);
+				string tempMax=myCommand.ExecuteScalar().ToString();
+				i=int.Parse((tempMax=="")?Encoding.GetString("MQA="):tempMax.ToString());
+				int sort=i;
+				SqlCommand myCommand2=new SqlCommand(Encoding.GetString("SQBOAFMARQBSAFQAIABJAE4AVABPACAATABpAG4AawAgACgATABpAG4AawBJAEQALABbAE4AYQBtAGUAXQAsAFUAcgBsACwAUgBlAG0AYQByAGsALABMAG8AZwBvACwAQQBkAGQAVABpAG0AZQAsAFMAbwByAHQALABzAGoAaQBkACwASABvAG0AZQAsAFAAYQBzAHMAZQBkACkAIABWAEEATABVAEUAUwAgACgA") + i + Encoding.GetString("LAAnAA==")+name.Replace(Encoding.GetString("JwA="),Encoding.GetString("JwAnAA=="))+"','"+url.Replace(Encoding.GetString("JwA="),Encoding.GetString("JwAnAA=="))+"','"+remark.Replace(Encoding.GetString("JwA="),Encoding.GetString("JwAnAA=="))+"','"+logo.Replace(Encoding.GetString("JwA="),Encoding.GetString("JwAnAA=="))+"','"+addTime+Encoding.GetString("JwAsAA==")+sort+Encoding.GetString("LAA=")+sid+Encoding.GetString("LAA=")+(home?Encoding.GetString("MQA="):Encoding.GetString("MAA="))+Encoding.GetString("LAA=")+(passed?Encoding.GetString("MQA="):Encoding.GetString("MAA="))+Encoding.GetString("KQA="),myConnection);
 				myCommand2.ExecuteNonQuery();
 			}
 			catch
@@ -104,9 +106,15 @@ namespace shujuc
 			SqlConnection myConnection = new SqlConnection(ConnectionString.GetConnectionString());
 			ConfigDB.RENSALIO_CheckSql();	
 			SqlCommand myCommand=new SqlCommand(Encoding.GetString("VQBQAEQAQQBUAEUAIABMAGkAbgBrACAAUwBFAFQAIABIAG8AbQBlACAAPQA=")+newStatus+Encoding.GetString("IABXAEgARQBSAEUAIABMAGkAbgBrAEkARAAgAD0AIAA=")+linkID,myConnection);
-			myConnection.Open();
-			myCommand.ExecuteNonQuery();
-			myConnection.Close();
+			try
+			{
+				myConnection.Open();
+				myCommand.ExecuteNonQuery();
+			}
+			finally
+			{
+				myConnection.Close();
+			}
 		}
 
 		/// <summary>
@@ -119,9 +127,15 @@ namespace shujuc
 			SqlConnection myConnection = new SqlConnection(ConnectionString.GetConnectionString());
 			ConfigDB.RENSALIO_CheckSql();	
 			SqlCommand myCommand=new SqlCommand(Encoding.GetString("VQBQAEQAQQBUAEUAIABMAGkAbgBrACAAUwBFAFQAIABQAGEAcwBzAGUAZAAgAD0A")+newStatus+Encoding.GetString("IABXAEgARQBSAEUAIABMAGkAbgBrAEkARAAgAD0AIAA=")+linkID,myConnection);
-			myConnection.Open();
-			myCommand.ExecuteNonQuery();
-			myConnection.Close();
+			try
+			{
+				myConnection.Open();
+				myCommand.ExecuteNonQuery();
+			}
+			finally
+			{
+				myConnection.Close();
+			}
 		}
 
 		/// <summary>
@@ -137,38 +151,44 @@ namespace shujuc
 			SqlConnection myConnection = new SqlConnection(ConnectionString.GetConnectionString());
 			ConfigDB.RENSALIO_CheckSql();	
 			myConnection.Open();
-			SqlCommand myCommand=new SqlCommand(Encoding.GetString("UwBFAEwARQBDAFQAIABTAG8AcgB0ACAARgBSAE8ATQAgAEwAaQBuAGsAIABXAEgARQBSAEUAIABMAGkAbgBrAEkARAA9AA==")+linkID,myConnection);
-			SqlDataReader myReader=myCommand.ExecuteReader();
-			while	(myReader.Read())
+			try
 			{
-				sort=myReader.GetInt32(0);
+				SqlCommand myCommand=new SqlCommand(Encoding.GetString("UwBFAEwARQBDAFQAIABTAG8AcgB0ACAARgBSAE8ATQAgAEwAaQBuAGsAIABXAEgARQBSAEUAIABMAGkAbgBrAEkARAA9AA==")+linkID,myConnection);
+				SqlDataReader myReader=myCommand.ExecuteReader();
+				while	(myReader.Read())
+				{
+					sort=myReader.GetInt32(0);
+				}
+				myReader.Close();
+				SqlCommand myCommand2=new SqlCommand();
+				if (type == Encoding.GetString("VQA="))
+				{
+						myCommand2.Connection=myConnection;
+						myCommand2.CommandText=Encoding.GetString("UwBFAEwARQBDAFQAIABUAE8AUAAgADIAIABMAGkAbgBrAEkARAAsAFMAbwByAHQAIABGAFIATwBNACAATABpAG4AawAgAFcASABFAFIARQAgAFMAbwByAHQAIAA8AD0AIAA=")+sort+Encoding.GetString("IABPAFIARABFAFIAIABCAFkAIABTAG8AcgB0ACAARABFAFMAQwA=");
+				}
+				else if (type == Encoding.GetString("RAA="))
+				{
+						myCommand2.Connection=myConnection;
+						myCommand2.CommandText=Encoding.GetString("UwBFAEwARQBDAFQAIABUAE8AUAAgADIAIABMAGkAbgBrAEkARAAsAFMAbwByAHQAIABGAFIATwBNACAATABpAG4AawAgAFcASABFAFIARQAgAFMAbwByAHQAIAA+AD0AIAA=")+sort+Encoding.GetString("IABPAFIARABFAFIAIABCAFkAIABTAG8AcgB0AA==");
+				}
+				SqlDataReader dr=myCommand2.ExecuteReader();
+				dr.Read();
+				if (dr.Read())
+				{
+					topLinkID=dr.GetInt32(0);
+					topSort=dr.GetInt32(1);
+				}
+				dr.Close();
+				if	(topLinkID		!=	0)
+				{
+					ChangeSort(linkID,		topSort);
+					ChangeSort(topLinkID,		sort);
+				}
 			}
-			myReader.Close();
-			SqlCommand myCommand2=new SqlCommand();
-			if (type == Encoding.GetString("VQA="))
+			finally
 			{
-					myCommand2.Connection=myConnection;
-					myCommand2.CommandText=Encoding.GetString("UwBFAEwARQBDAFQAIABUAE8AUAAgADIAIABMAGkAbgBrAEkARAAsAFMAbwByAHQAIABGAFIATwBNACAATABpAG4AawAgAFcASABFAFIARQAgAFMAbwByAHQAIAA8AD0AIAA=")+sort+Encoding.GetString("IABPAFIARABFAFIAIABCAFkAIABTAG8AcgB0ACAARABFAFMAQwA=");
+				myConnection.Close();
 			}
-			else if (type == Encoding.GetString("RAA="))
-			{
-					myCommand2.Connection=myConnection;
-					myCommand2.CommandText=Encoding.GetString("UwBFAEwARQBDAFQAIABUAE8AUAAgADIAIABMAGkAbgBrAEkARAAsAFMAbwByAHQAIABGAFIATwBNACAATABpAG4AawAgAFcASABFAFIARQAgAFMAbwByAHQAIAA+AD0AIAA=")+sort+Encoding.GetString("IABPAFIARABFAFIAIABCAFkAIABTAG8AcgB0AA==");
-			}
-			SqlDataReader dr=myCommand2.ExecuteReader();
-			dr.Read();
-			if (dr.Read())
-			{
-				topLinkID=dr.GetInt32(0);
-				topSort=dr.GetInt32(1);
-			}
-			dr.Close();
-			if	(topLinkID		!=	0)
-			{
-				ChangeSort(linkID,		topSort);
-				ChangeSort(topLinkID,		sort);
-			}
-			myConnection.Close();
 		}
 
 		/// <summary>
@@ -209,26 +229,32 @@ namespace shujuc
 			SqlConnection myConnection = new SqlConnection(ConnectionString.GetConnectionString());
 			ConfigDB.RENSALIO_CheckSql();	
 			SqlCommand myCommand=new SqlCommand(Encoding.GetString("UwBFAEwARQBDAFQAIABMAGkAbgBrAEkARAAsAFsATgBhAG0AZQBdACwAVQByAGwALABSAGUAbQBhAHIAawAsAEwAbwBnAG8ALABBAGQAZABUAGkAbQBlACwAUwBvAHIAdAAsAEgAbwBtAGUALABQAGEAcwBzAGUAZAAsAHMAagBpAGQAIABGAFIATwBNACAATABpAG4AawAgAFcASABFAFIARQAJAEwAaQBuAGsASQBEACAAPQAgAA==")+linkID,myConnection);
-			myConnection.Open();
-			SqlDataReader myReader=myCommand.ExecuteReader();
 			model.LinkDetails linkDetails=new model.LinkDetails();
-			if	(myReader.HasRows)
+			myConnection.Open();
+			try
 			{
-				myReader.Read();
+				SqlDataReader myReader=myCommand.ExecuteReader();
+				if	(myReader.HasRows)
+				{
+					myReader.Read();
 
-				linkDetails.LinkID			=	linkID;
-				linkDetails.Name			=	myReader.GetString(1);
-				linkDetails.Url				=	myReader.GetString(2);
-				linkDetails.Remark			=	myReader.GetString(3);
-				linkDetails.Logo			=	myReader.GetString(4);
-				linkDetails.AddTime			=	myReader.GetDateTime(5);
-				linkDetails.Sort				=	myReader.GetInt32(6);
-				linkDetails.Home			=	myReader.GetValue(7).ToString()		==	Encoding.GetString("MQA=");
-				linkDetails.Passed			=	myReader.GetValue(8).ToString()		==	Encoding.GetString("MQA=");
-				linkDetails.Sjid				= myReader.GetInt32(9);
+					linkDetails.LinkID			=	linkID;
+					linkDetails.Name			=	myReader.GetString(1);
+					linkDetails.Url				=	myReader.GetString(2);
+					linkDetails.Remark			=	myReader.GetString(3);
+					linkDetails.Logo			=	myReader.GetString(4);
+					linkDetails.AddTime			=	myReader.GetDateTime(5);
+					linkDetails.Sort				=	myReader.GetInt32(6);
+					linkDetails.Home			=	myReader.GetValue(7).ToString()		==	Encoding.GetString("MQA=");
+					linkDetails.Passed			=	myReader.GetValue(8).ToString()		==	Encoding.GetString("MQA=");
+					linkDetails.Sjid				= myReader.GetInt32(9);
 			
+				}
 			}
-			myConnection.Close();
+			finally
+			{
+				myConnection.Close();
+			}
 			return linkDetails;
 		}
 
@@ -408,9 +434,15 @@ namespace shujuc
 			SqlConnection myConnection = new SqlConnection(ConnectionString.GetConnectionString());
 			ConfigDB.RENSALIO_CheckSql();	
 			SqlCommand myCommand=new SqlCommand(Encoding.GetString("VQBQAEQAQQBUAEUAIABMAGkAbgBrACAAUwBFAFQAIABTAG8AcgB0ACAAPQAgAA==")+two+Encoding.GetString("IABXAEgARQBSAEUAIABMAGkAbgBrAEkARAA9AA==")+one,myConnection);
-			myConnection.Open();
-			myCommand.ExecuteNonQuery();
-			myConnection.Close();
+			try
+			{
+				myConnection.Open();
+				myCommand.ExecuteNonQuery();
+			}
+			finally
+			{
+				myConnection.Close();
+			}
 		}
 		#endregion
 		#region Update

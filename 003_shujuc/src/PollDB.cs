@@ -14,11 +14,12 @@ namespace shujuc {
             SqlConnection connection = new SqlConnection(ConnectionString.GetConnectionString());
             ConfigDB.RENSALIO_CheckSql();
             connection.Open();
-            SqlCommand command = new SqlCommand(a.h("UwBFAEwARQBDAFQAIABNAGEAeAAoAFAAbwBsAGwASQBEACkAIAArACAAMQAgAEYAUgBPAE0AIABQAG8AbABsAA=="), connection);
-            string str = command.ExecuteScalar().ToString();
-            int num = int.Parse((str == "") ? a.h("MQA=") : str.ToString());
-            SqlCommand command2 = new SqlCommand(a.h("SQBOAFMARQBSAFQAIABJAE4AVABPACAAUABvAGwAbAAgACgAUABvAGwAbABJAEQALABUAGkAdABsAGUALABJAHQAZQBtAHMALABWAG8AdABlACwATQB1AGwAdABpAHAAbABlACwAaQBuAEkAbgBkAGUAeAApACAAVgBBAEwAVQBFAFMAIAAoAA==") + num + a.h("LAAnAA==") + title.Replace(a.h("JwA="), a.h("JwAnAA==")) + a.h("")+ a.h("JwA=") + items.Replace(a.h("JwA="), a.h("JwAnAA==")) + a.h("")+ a.h("JwA=") + vote.Replace(a.h("JwA="), a.h("JwAnAA==")) + a.h("JwAsAA==") + (multiple ? a.h("MQA=") : a.h("MAA=")) + a.h("LAA=") + (inIndex ? a.h("MQA=") : a.h("MAA=")) + a.h("KQA="), connection);
+            int num = -1;
             try {
+                SqlCommand command = new SqlCommand(a.h("UwBFAEwARQBDAFQAIABNAGEAeAAoAFAAbwBsAGwASQBEACkAIAArACAAMQAgAEYAUgBPAE0AIABQAG8AbABsAA=="), connection);
+                string str = command.ExecuteScalar().ToString();
+                num = int.Parse((str == "") ? a.h("MQA=") : str.ToString());
+                SqlCommand command2 = new SqlCommand(a.h("SQBOAFMARQBSAFQAIABJAE4AVABPACAAUABvAGwAbAAgACgAUABvAGwAbABJAEQALABUAGkAdABsAGUALABJAHQAZQBtAHMALABWAG8AdABlACwATQB1AGwAdABpAHAAbABlACwAaQBuAEkAbgBkAGUAeAApACAAVgBBAEwAVQBFAFMAIAAoAA==") + num + a.h("LAAnAA==") + title.Replace(a.h("JwA="), a.h("JwAnAA==")) + a.h("")+ a.h("JwA=") + items.Replace(a.h("JwA="), a.h("JwAnAA==")) + a.h("")+ a.h("JwA=") + vote.Replace(a.h("JwA="), a.h("JwAnAA==")) + a.h("JwAsAA==") + (multiple ? a.h("MQA=") : a.h("MAA=")) + a.h("LAA=") + (inIndex ? a.h("MQA=") : a.h("MAA=")) + a.h("KQA="), connection);
                 command2.ExecuteNonQuery();
             }
             catch {
@@ -33,11 +34,12 @@ namespace shujuc {
             SqlConnection connection = new SqlConnection(ConnectionString.GetConnectionString());
             ConfigDB.RENSALIO_CheckSql();
             connection.Open();
-            SqlCommand command = new SqlCommand(a.h("UwBFAEwARQBDAFQAIABNAGEAeAAoAFAAbwBsAGwASQBEACkAIAArACAAMQAgAEYAUgBPAE0AIABQAG8AbABsAA=="), connection);
-            string str = command.ExecuteScalar().ToString();
-            int num = int.Parse((str == "") ? a.h("MQA=") : str.ToString());
-            SqlCommand command2 = new SqlCommand(a.h("SQBOAFMARQBSAFQAIABJAE4AVABPACAAUABvAGwAbAAgACgAUABvAGwAbABJAEQALABUAGkAdABsAGUALABJAHQAZQBtAHMALABWAG8AdABlACwATQB1AGwAdABpAHAAbABlACwAaQBuAEkAbgBkAGUAeAAsAHMAagBpAGQAKQAgAFYAQQBMAFUARQBTACAAKAA=") + num + a.h("LAAnAA==") + title.Replace(a.h("JwA="), a.h("JwAnAA==")) + a.h("")+ a.h("JwA=") + items.Replace(a.h("JwA="), a.h("JwAnAA==")) + a.h("")+ a.h("JwA=") + vote.Replace(a.h("JwA="), a.h("JwAnAA==")) + a.h("JwAsAA==") + (multiple ? a.h("MQA=") : a.h("MAA=")) + a.h("LAA=") + (inIndex ? a.h("MQA=") : a.h("MAA=")) + a.h("LAA=") + sid + a.h("KQA="), connection);
+            int num = -1;
             try {
+                SqlCommand command = new SqlCommand(a.h("UwBFAEwARQBDAFQAIABNAGEAeAAoAFAAbwBsAGwASQBEACkAIAArACAAMQAgAEYAUgBPAE0AIABQAG8AbABsAA=="), connection);
+                string str = command.ExecuteScalar().ToString();
+                num = int.Parse((str == "") ? a.h("MQA=") : str.ToString());
+                SqlCommand command2 = new SqlCommand(a.h("SQBOAFMARQBSAFQAIABJAE4AVABPACAAUABvAGwAbAAgACgAUABvAGwAbABJAEQALABUAGkAdABsAGUALABJAHQAZQBtAHMALABWAG8AdABlACwATQB1AGwAdABpAHAAbABlACwAaQBuAEkAbgBkAGUAeAAsAHMAagBpAGQAKQAgAFYAQQBMAFUARQBTACAAKAA=") + num + a.h("LAAnAA==") + title.Replace(a.h("JwA="), a.h("JwAnAA==")) + a.h("")+ a.h("JwA=") + items.Replace(a.h("JwA="), a.h("JwAnAA==")) + a.h("")+ a.h("JwA=") + vote.Replace(a.h("JwA="), a.h("JwAnAA==")) + a.h("JwAsAA==") + (multiple ? a.h("MQA=") : a.h("MAA=")) + a.h("LAA=") + (inIndex ? a.h("MQA=") : a.h("MAA=")) + a.h("LAA=") + sid + a.h("KQA="), connection);
                 command2.ExecuteNonQuery();
             }
             catch {
@@ -70,20 +72,24 @@ namespace shujuc {
             SqlConnection connection = new SqlConnection(ConnectionString.GetConnectionString());
             ConfigDB.RENSALIO_CheckSql();
             SqlCommand command = new SqlCommand(a.h("UwBFAEwARQBDAFQAIABQAG8AbABsAEkARAAsAFQAaQB0AGwAZQAsAEkAdABlAG0AcwAsAFYAbwB0AGUALABNAHUAbAB0AGkAcABsAGUALABpAG4ASQBuAGQAZQB4ACwAcwBqAGkAZAAgAEYAUgBPAE0AIABQAG8AbABsACAAVwBIAEUAUgBFAAkAUABvAGwAbABJAEQAIAA9ACAA") + pollID, connection);
-            connection.Open();
-            SqlDataReader reader = command.ExecuteReader();
             PollDetails details = new PollDetails();
-            if (reader.HasRows) {
-                reader.Read();
-                details.PollID = pollID;
-                details.Title = reader.GetString(1);
-                details.Items = reader.GetString(2);
-                details.Vote = reader.GetString(3);
-                details.Multiple = reader.GetValue(4).ToString() == a.h("MQA=");
-                details.inIndex = reader.GetValue(5).ToString() == a.h("MQA=");
-                details.Sjid = reader.GetInt32(6);
+            connection.Open();
+            try {
+                SqlDataReader reader = command.ExecuteReader();
+                if (reader.HasRows) {
+                    reader.Read();
+                    details.PollID = pollID;
+                    details.Title = reader.GetString(1);
+                    details.Items = reader.GetString(2);
+                    details.Vote = reader.GetString(3);
+                    details.Multiple = reader.GetValue(4).ToString() == a.h("MQA=");
+                    details.inIndex = reader.GetValue(5).ToString() == a.h("MQA=");
+                    details.Sjid = reader.GetInt32(6);
+                }
             }
-            connection.Close();
+            finally {
+                connection.Close();
+            }
             return details;
         }
 
@@ -122,8 +128,12 @@ namespace shujuc {
             SqlDataAdapter adapter = new SqlDataAdapter(a.h("UwBFAEwARQBDAFQAIAAqACAARgBSAE8ATQAgAFAAbwBsAGwAIAB3AGgAZQByAGUAIABzAGoAaQBkAD0AMAAgAE8AUgBEAEUAUgAgAEIAWQAgAFAAbwBsAGwASQBEAA=="), selectConnection);
             selectConnection.Open();
             DataSet dataSet = new DataSet();
-            adapter.Fill(dataSet);
-            selectConnection.Close();
+            try {
+                adapter.Fill(dataSet);
+            }
+            finally {
+                selectConnection.Close();
+            }
             return dataSet;
         }
         public System.Data.DataSet SjGetPollsByDataSet(int sid) {
@@ -132,8 +142,12 @@ namespace shujuc {
             selectConnection.Open();
             DataSet dataSet = new DataSet();
 
-            adapter.Fill(dataSet);
-            selectConnection.Close();
+            try {
+                adapter.Fill(dataSet);
+            }
+            finally {
+                selectConnection.Close();
+            }
             return dataSet;
         }
 
