@@ -62,10 +62,11 @@ namespace web.Template.moban
 
         public string GetFeedback()
         {
+            System.Data.SqlClient.SqlDataReader reader = null;
             try
             {
                 string rv = b.af("PAB0AGEAYgBsAGUAPgA=");
-                System.Data.SqlClient.SqlDataReader reader = new OrderReviewDB().GetOrderReviewsReply(WebUtils.CurrentUser.MemberID);
+                reader = new OrderReviewDB().GetOrderReviewsReply(WebUtils.CurrentUser.MemberID);
                 while (reader.Read())
                 {
                     string ordid = reader[1].ToString();
@@ -77,6 +78,7 @@ namespace web.Template.moban
             }
             catch
             {
+                if (reader != null) reader.Close();
                 return "";
             }
         }
@@ -196,6 +198,7 @@ namespace web.Template.moban
                     }
                     base.Response.Write(this.GetResourceString(b.af("TWVtYmVyTm90bG9naW4=")));
                     base.Response.Write(WebUtils.Redirect(b.af("Li4vLi4v") + ConfigurationManager.AppSettings[b.af("UwBoAG8AcABGAG8AbABkAGUAcgA=")] + datarurl));
+                    return;
                 }
             }
             if (!this.IsPostBack)
@@ -217,6 +220,7 @@ namespace web.Template.moban
                 }
                 catch
                 {
+                    if (WebUtils.CurrentUser == null) throw;
                     this.BindData();
                 }
             }

@@ -53,6 +53,7 @@ namespace web.Template.moban
                         object str = b.af("");
                         this.Response.Write(this.GetResourceString(b.af("TWVtYmVyTm90bG9naW4=")));
                         this.Response.Write(WebUtils.Redirect(b.af("Li4vLi4v") + ConfigurationManager.AppSettings[b.af("UwBoAG8AcABGAG8AbABkAGUAcgA=")] + str));
+                        return;
                     }
                 }
                 if (!this.IsPostBack)
