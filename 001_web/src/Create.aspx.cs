@@ -52,6 +52,7 @@ namespace web
                 {
                     sr = new StreamReader(mf, fm);
                     tz = sr.ReadToEnd();
+                    sr.Close();
                 }
                 catch (Exception ex)
                 {
@@ -145,7 +146,7 @@ namespace web
                 }
                 finally
                 {
-                    sw.Close();
+                    if (sw != null) sw.Close();
                     sr.Close();
                 }
                 //一级列表生成结束
@@ -232,8 +233,8 @@ namespace web
                                     {
                                         if ((total > maxpage) && (num > maxpage) && (num + maxpage <= total))
                                         {
-                                            qaz = Convert.ToInt32(num / maxpage);
-                                            for (i = (qaz * maxpage) + 1; i < ((qaz * maxpage) + 5); i++)
+                                            qaz = Convert.ToInt32((num - 1) / maxpage);
+                                            for (i = (qaz * maxpage) + 1; i < ((qaz * maxpage) + maxpage + 1); i++)
                                             {
                                                 search += "<a href=List_" + i + StringDecoder.Decode("LgBoAHQAbQBsAD4A") + i + StringDecoder.Decode("XQA8AC8AYQA+AA==");
                                             }
@@ -242,7 +243,7 @@ namespace web
                                         {
                                             if (((num + maxpage) > total) && (total > maxpage) && (num > maxpage))
                                             {
-                                                qaz = Convert.ToInt32(num / maxpage);
+                                                qaz = Convert.ToInt32((num - 1) / maxpage);
                                                 for (i = (qaz * maxpage) + 1; i < total + 1; i++)
                                                 {
                                                     search += "<a href=List_" + i + StringDecoder.Decode("LgBoAHQAbQBsAD4A") + i + StringDecoder.Decode("XQA8AC8AYQA+AA==");
@@ -285,8 +286,8 @@ namespace web
                                     {
                                         if ((total > maxpage) && (num > maxpage) && (num + maxpage <= total))
                                         {
-                                            qaz = Convert.ToInt32(num / maxpage);    //整数部分
-                                            for (i = (qaz * maxpage) + 1; i < ((qaz * maxpage) + 5); i++)
+                                            qaz = Convert.ToInt32((num - 1) / maxpage);    //整数部分
+                                            for (i = (qaz * maxpage) + 1; i < ((qaz * maxpage) + maxpage + 1); i++)
                                             {
                                                 search += "<a href=List_" + i + StringDecoder.Decode("LgBoAHQAbQBsAD4A") + i + StringDecoder.Decode("XQA8AC8AYQA+AA==");
                                             }
@@ -295,7 +296,7 @@ namespace web
                                         {
                                             if (((num + maxpage) > total) && (total > maxpage) && (num > maxpage))
                                             {
-                                                qaz = Convert.ToInt32(num / maxpage);
+                                                qaz = Convert.ToInt32((num - 1) / maxpage);
                                                 for (i = (qaz * maxpage) + 1; i < total + 1; i++)
                                                 {
                                                     search += "<a href=List_" + i + StringDecoder.Decode("LgBoAHQAbQBsAD4A") + i + StringDecoder.Decode("XQA8AC8AYQA+AA==");
@@ -348,6 +349,7 @@ namespace web
                         {
                             sr = new StreamReader(mulu, notdun);
                             tz = sr.ReadToEnd();
+                            sr.Close();
                         }
                         catch (Exception ex)
                         {
@@ -440,7 +442,7 @@ namespace web
                         }
                         finally
                         {
-                            sw.Close();
+                            if (sw != null) sw.Close();
                             sr.Close();
                         }
                         //一级列表生成结束

@@ -30,6 +30,7 @@ namespace web
             {
                 Reader = new System.IO.StreamReader(viewFile, charset);
                 html = Reader.ReadToEnd();
+                Reader.Close();
             }
             catch (Exception e)
             {
@@ -742,7 +743,7 @@ namespace web
 
             html = html.Replace(b.af("JABzAHAAcwBqAA=="), GetResourceString("MarketPrice"));
 
-            html = html.Replace(b.af("JABwAHIAbwBzAGoA"), WebUtils.gethb() + " " + String.Format("{0:N}", productDetails.MarketPrice)) + b.af("PAAvAHMAPgA=");
+            html = html.Replace(b.af("JABwAHIAbwBzAGoA"), WebUtils.gethb() + " " + String.Format("{0:N}", productDetails.MarketPrice) + b.af("PAAvAHMAPgA="));
 
             html = html.Replace(b.af("JABzAHAAcABzAGoA"), GetResourceString("MemberPrice"));
 
@@ -846,69 +847,75 @@ namespace web
                 supply gngs = new supply();
                 IDataReader dr = gngs.GetAdminDetails(productDetails.Sjid);
                 html = html.Replace(b.af(""), b.af("LgAuAC8AVQBzAGUAcgBXAGUAYgAvAA==") + gngs.Getmb(productDetails.Sjid).ToString());
-                while (dr.Read())
+                try
                 {
-                    string dpmc = dr[b.af("")].ToString();
-                    html = html.Replace(b.af("JABkAHAAbQA="), dpmc);
-                    string scriptmc = string.Empty;
-                    if (dr[b.af("aABlAGEAZABBAGQA")] != null && dr[b.af("aABlAGEAZABBAGQA")].ToString() != "")
+                    while (dr.Read())
                     {
-                        scriptmc += b.af("PABzAGMAcgBpAHAAdAAgAHQAeQBwAGUAPQAiAHQAZQB4AHQALwBqAGEAdgBhAHMAYwByAGkAcAB0ACIAPgA=");
-                        scriptmc += b.af("CQBpAGYAIAAoAFMAdwBpAGQAdABoAD4APQAxADIAOAAwACkA");
-                        scriptmc += b.af("ewA=");
-                        scriptmc = scriptmc + b.af("CQBkAG8AYwB1AG0AZQBuAHQALgB3AHIAaQB0AGUAKAAiADwAdABkACAAdwBpAGQAdABoAD0AJwAxADAAMAAlACcAIABoAGUAaQBnAGgAdAA9ACcAMQA0ADUAJwAgAHYAYQBsAGkAZwBuAD0AJwBiAG8AdAB0AG8AbQAnACAAYgBhAGMAawBnAHIAbwB1AG4AZAA9ACcALgAuAC8AdQBwAGwAbwBhAGQALwBoAGUAYQBkAEEAZABzAC8A") + dr[b.af("aABlAGEAZABBAGQA")].ToString() + b.af("");
-                        scriptmc += b.af("CQB9AA==");
-                        scriptmc += b.af("");
-                        scriptmc += b.af("CQB7AA==");
-                        scriptmc = scriptmc + b.af("CQBkAG8AYwB1AG0AZQBuAHQALgB3AHIAaQB0AGUAKAAiADwAdABkACAAdwBpAGQAdABoAD0AJwAxADAAMAAlACcAIABoAGUAaQBnAGgAdAA9ACcAMQA0ADUAJwAgAHYAYQBsAGkAZwBuAD0AJwBiAG8AdAB0AG8AbQAnACAAYgBhAGMAawBnAHIAbwB1AG4AZAA9ACcALgAuAC8AdQBwAGwAbwBhAGQALwBoAGUAYQBkAEEAZABzAC8A") + dr[b.af("")].ToString() + b.af("");
-                        scriptmc += b.af("CQB9AA==");
-                        scriptmc += b.af("CQA8AC8AcwBjAHIAaQBwAHQAPgA=");
+                        string dpmc = dr[b.af("")].ToString();
+                        html = html.Replace(b.af("JABkAHAAbQA="), dpmc);
+                        string scriptmc = string.Empty;
+                        if (dr[b.af("aABlAGEAZABBAGQA")] != null && dr[b.af("aABlAGEAZABBAGQA")].ToString() != "")
+                        {
+                            scriptmc += b.af("PABzAGMAcgBpAHAAdAAgAHQAeQBwAGUAPQAiAHQAZQB4AHQALwBqAGEAdgBhAHMAYwByAGkAcAB0ACIAPgA=");
+                            scriptmc += b.af("CQBpAGYAIAAoAFMAdwBpAGQAdABoAD4APQAxADIAOAAwACkA");
+                            scriptmc += b.af("ewA=");
+                            scriptmc = scriptmc + b.af("CQBkAG8AYwB1AG0AZQBuAHQALgB3AHIAaQB0AGUAKAAiADwAdABkACAAdwBpAGQAdABoAD0AJwAxADAAMAAlACcAIABoAGUAaQBnAGgAdAA9ACcAMQA0ADUAJwAgAHYAYQBsAGkAZwBuAD0AJwBiAG8AdAB0AG8AbQAnACAAYgBhAGMAawBnAHIAbwB1AG4AZAA9ACcALgAuAC8AdQBwAGwAbwBhAGQALwBoAGUAYQBkAEEAZABzAC8A") + dr[b.af("aABlAGEAZABBAGQA")].ToString() + b.af("");
+                            scriptmc += b.af("CQB9AA==");
+                            scriptmc += b.af("");
+                            scriptmc += b.af("CQB7AA==");
+                            scriptmc = scriptmc + b.af("CQBkAG8AYwB1AG0AZQBuAHQALgB3AHIAaQB0AGUAKAAiADwAdABkACAAdwBpAGQAdABoAD0AJwAxADAAMAAlACcAIABoAGUAaQBnAGgAdAA9ACcAMQA0ADUAJwAgAHYAYQBsAGkAZwBuAD0AJwBiAG8AdAB0AG8AbQAnACAAYgBhAGMAawBnAHIAbwB1AG4AZAA9ACcALgAuAC8AdQBwAGwAbwBhAGQALwBoAGUAYQBkAEEAZABzAC8A") + dr[b.af("")].ToString() + b.af("");
+                            scriptmc += b.af("CQB9AA==");
+                            scriptmc += b.af("CQA8AC8AcwBjAHIAaQBwAHQAPgA=");
+
+                        }
+                        else
+                        {
+                            scriptmc += b.af("PABzAGMAcgBpAHAAdAAgAHQAeQBwAGUAPQAiAHQAZQB4AHQALwBqAGEAdgBhAHMAYwByAGkAcAB0ACIAPgA=");
+                            scriptmc += b.af("CQBpAGYAIAAoAFMAdwBpAGQAdABoAD4APQAxADIAOAAwACkA");
+                            scriptmc += b.af("ewA=");
+                            scriptmc = scriptmc + b.af("CQBkAG8AYwB1AG0AZQBuAHQALgB3AHIAaQB0AGUAKAAiADwAdABkACAAdwBpAGQAdABoAD0AJwAxADAAMAAlACcAIABoAGUAaQBnAGgAdAA9ACcAMQA0ADUAJwAgAHYAYQBsAGkAZwBuAD0AJwBiAG8AdAB0AG8AbQAnACAAYgBhAGMAawBnAHIAbwB1AG4AZAA9ACcALgAuAC8AVQBzAGUAcgBXAGUAYgAvAA==") + dr[b.af("bQBiAA==")].ToString() + b.af("");
+                            scriptmc += b.af("CQB9AA==");
+                            scriptmc += b.af("");
+                            scriptmc += b.af("CQB7AA==");
+                            scriptmc = scriptmc + b.af("CQBkAG8AYwB1AG0AZQBuAHQALgB3AHIAaQB0AGUAKAAiADwAdABkACAAdwBpAGQAdABoAD0AJwAxADAAMAAlACcAIABoAGUAaQBnAGgAdAA9ACcAMQA0ADUAJwAgAHYAYQBsAGkAZwBuAD0AJwBiAG8AdAB0AG8AbQAnACAAYgBhAGMAawBnAHIAbwB1AG4AZAA9ACcALgAuAC8AVQBzAGUAcgBXAGUAYgAvAA==") + dr[b.af("bQBiAA==")].ToString() + b.af("");
+                            scriptmc += b.af("CQB9AA==");
+                            scriptmc += b.af("CQA8AC8AcwBjAHIAaQBwAHQAPgA=");
+                        }
+                        html = html.Replace(b.af("JABkAGIAagA="), scriptmc);
+
+                        string zhuanye = dr[b.af("")].ToString();
+                        html = html.Replace(b.af(""), zhuanye);
+
+                        ShippingAreaDB areadb = new ShippingAreaDB();
+                        string lianji = areadb.GetShippingAreaName(System.Convert.ToInt32(dr[b.af("cwBoAGUAbgBnAA==")].ToString())) + areadb.GetShippingAreaName(System.Convert.ToInt32(dr[b.af("YwBpAHQAeQA=")].ToString()));
+                        html = html.Replace(b.af(""), lianji);
+
+                        string rzxx = dr[b.af("")].ToString();
+                        string[] yicheng = rzxx.Split('/');
+                        int rz = 1;
+                        string rzhtml = string.Empty;
+                        foreach (string s in yicheng)
+                        {
+
+                            rzhtml += b.af("IAA8AHQAcgA+ACAA");
+                            rzhtml += b.af("PAB0AGQAIABhAGwAaQBnAG4APQAiAGwAZQBmAHQAIgAgAGMAbABhAHMAcwA9ACIAegB0ADUAIgA+AKJbDWcgADoAPAAvAHQAZAA+AA==");
+                            rzhtml = rzhtml + b.af("") + s + b.af("JgBhAG0AcAA7AHMAaQB0AGUAPQAxAHcAcwBvAGYAdAAuAGMAbgAmAGEAbQBwADsAbQBlAG4AdQA9AHkAZQBzACIAIAB0AGEAcgBnAGUAdAA9ACIAXwBiAGwAYQBuAGsAIgA+ADwAaQBtAGcAIABzAHIAYwA9ACIALgAuAC8AaQBtAGEAZwBlAHMALwB6AG8AdQBfADIAOAAuAEoAUABHACIAIAB3AGkAZAB0AGgAPQAiADEANgAiACAAaABlAGkAZwBoAHQAPQAiADEAOAAiACAAYgBvAHIAZABlAHIAPQAiADAAIgAvAD4APAAvAGEAPgA8AC8AdABkAD4A");
+                            rzhtml = rzhtml + b.af("") + rz + b.af("");
+                            rzhtml += b.af("PAAvAHQAcgA+AA==");
+                            rz++;
+                        }
+
+                        html = html.Replace(b.af("JABxAHEA"), rzhtml);
+
+                        string str7 = config.SiteUrl + b.af("LwBVAHMAZQByAFcAZQBiAC8A") + dr[b.af("bQBiAA==")].ToString() + b.af("") + productDetails.Sjid.ToString();
+                        html = html.Replace(b.af("JAB1AGwA"), str7);
 
                     }
-                    else
-                    {
-                        scriptmc += b.af("PABzAGMAcgBpAHAAdAAgAHQAeQBwAGUAPQAiAHQAZQB4AHQALwBqAGEAdgBhAHMAYwByAGkAcAB0ACIAPgA=");
-                        scriptmc += b.af("CQBpAGYAIAAoAFMAdwBpAGQAdABoAD4APQAxADIAOAAwACkA");
-                        scriptmc += b.af("ewA=");
-                        scriptmc = scriptmc + b.af("CQBkAG8AYwB1AG0AZQBuAHQALgB3AHIAaQB0AGUAKAAiADwAdABkACAAdwBpAGQAdABoAD0AJwAxADAAMAAlACcAIABoAGUAaQBnAGgAdAA9ACcAMQA0ADUAJwAgAHYAYQBsAGkAZwBuAD0AJwBiAG8AdAB0AG8AbQAnACAAYgBhAGMAawBnAHIAbwB1AG4AZAA9ACcALgAuAC8AVQBzAGUAcgBXAGUAYgAvAA==") + dr[b.af("bQBiAA==")].ToString() + b.af("");
-                        scriptmc += b.af("CQB9AA==");
-                        scriptmc += b.af("");
-                        scriptmc += b.af("CQB7AA==");
-                        scriptmc = scriptmc + b.af("CQBkAG8AYwB1AG0AZQBuAHQALgB3AHIAaQB0AGUAKAAiADwAdABkACAAdwBpAGQAdABoAD0AJwAxADAAMAAlACcAIABoAGUAaQBnAGgAdAA9ACcAMQA0ADUAJwAgAHYAYQBsAGkAZwBuAD0AJwBiAG8AdAB0AG8AbQAnACAAYgBhAGMAawBnAHIAbwB1AG4AZAA9ACcALgAuAC8AVQBzAGUAcgBXAGUAYgAvAA==") + dr[b.af("bQBiAA==")].ToString() + b.af("");
-                        scriptmc += b.af("CQB9AA==");
-                        scriptmc += b.af("CQA8AC8AcwBjAHIAaQBwAHQAPgA=");
-                    }
-                    html = html.Replace(b.af("JABkAGIAagA="), scriptmc);
-
-                    string zhuanye = dr[b.af("")].ToString();
-                    html = html.Replace(b.af(""), zhuanye);
-
-                    ShippingAreaDB areadb = new ShippingAreaDB();
-                    string lianji = areadb.GetShippingAreaName(System.Convert.ToInt32(dr[b.af("cwBoAGUAbgBnAA==")].ToString())) + areadb.GetShippingAreaName(System.Convert.ToInt32(dr[b.af("YwBpAHQAeQA=")].ToString()));
-                    html = html.Replace(b.af(""), lianji);
-
-                    string rzxx = dr[b.af("")].ToString();
-                    string[] yicheng = rzxx.Split('/');
-                    int rz = 1;
-                    string rzhtml = string.Empty;
-                    foreach (string s in yicheng)
-                    {
-
-                        rzhtml += b.af("IAA8AHQAcgA+ACAA");
-                        rzhtml += b.af("PAB0AGQAIABhAGwAaQBnAG4APQAiAGwAZQBmAHQAIgAgAGMAbABhAHMAcwA9ACIAegB0ADUAIgA+AKJbDWcgADoAPAAvAHQAZAA+AA==");
-                        rzhtml = rzhtml + b.af("") + s + b.af("JgBhAG0AcAA7AHMAaQB0AGUAPQAxAHcAcwBvAGYAdAAuAGMAbgAmAGEAbQBwADsAbQBlAG4AdQA9AHkAZQBzACIAIAB0AGEAcgBnAGUAdAA9ACIAXwBiAGwAYQBuAGsAIgA+ADwAaQBtAGcAIABzAHIAYwA9ACIALgAuAC8AaQBtAGEAZwBlAHMALwB6AG8AdQBfADIAOAAuAEoAUABHACIAIAB3AGkAZAB0AGgAPQAiADEANgAiACAAaABlAGkAZwBoAHQAPQAiADEAOAAiACAAYgBvAHIAZABlAHIAPQAiADAAIgAvAD4APAAvAGEAPgA8AC8AdABkAD4A");
-                        rzhtml = rzhtml + b.af("") + rz + b.af("");
-                        rzhtml += b.af("PAAvAHQAcgA+AA==");
-                        rz++;
-                    }
-
-                    html = html.Replace(b.af("JABxAHEA"), rzhtml);
-
-                    string str7 = config.SiteUrl + b.af("LwBVAHMAZQByAFcAZQBiAC8A") + dr[b.af("bQBiAA==")].ToString() + b.af("") + productDetails.Sjid.ToString();
-                    html = html.Replace(b.af("JAB1AGwA"), str7);
-
                 }
-                dr.Close();
+                finally
+                {
+                    dr.Close();
+                }
 
                 string leftnav = SBindLeftNav();
                 html = html.Replace(b.af("JABsAG0A"), leftnav);
@@ -1000,7 +1007,7 @@ namespace web
             }
             finally
             {
-                Writer.Close();
+                if (Writer != null) Writer.Close();
                 Reader.Close();
             }
         }

@@ -58,6 +58,7 @@ public partial class Create
       {
       sreader=new StreamReader(moban,defenc);
       fileContent=sreader.ReadToEnd();
+      sreader.Close();
       }
       catch(Exception ex)
       {
@@ -156,7 +157,7 @@ public partial class Create
               }
               catch
               {
-                sheadadd+=dciu.Tables[0].Rows[0][StringDecoder.Decode("SABlAGEAZABBAGQA")].ToString();
+                sfmed+=dciu.Tables[0].Rows[0][StringDecoder.Decode("SABlAGEAZABBAGQA")].ToString();
               }
           }
       }
@@ -293,7 +294,7 @@ public partial class Create
           scateories += StringDecoder.Decode("");
           for (int j = 0; j < dspp.Tables[0].Rows.Count; j++)
           {
-              scateories += StringDecoder.Decode("") + cidd + StringDecoder.Decode("") + System.Web.HttpContext.Current.Server.UrlEncode(dspp.Tables[0].Rows[j][StringDecoder.Decode("")].ToString()) + StringDecoder.Decode("JgBDAGYAaQBsAGUAZAA9ACYAagBnAD0AJwA+AA==") + dspp.Tables[0].Rows[j][StringDecoder.Decode("")].ToString() + StringDecoder.Decode("PAAvAGEAPgAoAA==") + new ProductDB().Getnum1(Convert.ToInt32(cidd), dspp.Tables[0].Rows[j][StringDecoder.Decode("")].ToString()) + StringDecoder.Decode("KQA=");
+              scateories += StringDecoder.Decode("") + cidd + StringDecoder.Decode("") + System.Web.HttpContext.Current.Server.UrlEncode(dspp.Tables[0].Rows[j][StringDecoder.Decode("")].ToString()) + StringDecoder.Decode("JgBDAGYAaQBsAGUAZAA9ACYAagBnAD0AJwA+AA==") + dspp.Tables[0].Rows[j][StringDecoder.Decode("")].ToString() + StringDecoder.Decode("PAAvAGEAPgAoAA==") + new ProductDB().Getnum1(Convert.ToInt32(cidd), System.Web.HttpContext.Current.Server.UrlEncode(dspp.Tables[0].Rows[j][StringDecoder.Decode("")].ToString())) + StringDecoder.Decode("KQA=");
           }
           scateories += StringDecoder.Decode("");
       }
@@ -544,7 +545,7 @@ public partial class Create
       }
       finally
       {
-      swriter.Close();
+      if (swriter != null) swriter.Close();
       sreader.Close();
       }
       
@@ -613,15 +614,15 @@ public partial class Create
                     }
                     else if (cd > sn && gs > sn && gs + sn <= cd)
                     {
-                        jd = Convert.ToInt32(gs / sn);
-                        for (int j = jd * sn + 1; j < jd * sn + 5; j++)
+                        jd = Convert.ToInt32((gs - 1) / sn);
+                        for (int j = jd * sn + 1; j < jd * sn + sn + 1; j++)
                         {
                             ssss = ssss + StringDecoder.Decode("") + cidd + StringDecoder.Decode("XwA=") + j + StringDecoder.Decode("") + j + StringDecoder.Decode("XQA8AC8AYQA+AA==");
                         }
                     }
                     else if (gs + sn > cd && cd > sn && gs > sn)
                     {
-                        jd = Convert.ToInt32(gs / sn);
+                        jd = Convert.ToInt32((gs - 1) / sn);
                         for (int j = jd * sn + 1; j < cd + 1; j++)
                         {
                             ssss = ssss + StringDecoder.Decode("") + cidd + StringDecoder.Decode("XwA=") + j + StringDecoder.Decode("") + j + StringDecoder.Decode("XQA8AC8AYQA+AA==");
@@ -654,15 +655,15 @@ public partial class Create
                     }
                     else if (cd > sn && gs > sn && gs + sn <= cd)
                     {
-                        jd = Convert.ToInt32(gs / sn);
-                        for (int j = jd * sn + 1; j < jd * sn + 5; j++)
+                        jd = Convert.ToInt32((gs - 1) / sn);
+                        for (int j = jd * sn + 1; j < jd * sn + sn + 1; j++)
                         {
                             ssss = ssss + StringDecoder.Decode("") + cidd + StringDecoder.Decode("XwA=") + j + StringDecoder.Decode("") + j + StringDecoder.Decode("XQA8AC8AYQA+AA==");
                         }
                     }
                     else if (gs + sn > cd && cd > sn && gs > sn)
                     {
-                        jd = Convert.ToInt32(gs / sn);
+                        jd = Convert.ToInt32((gs - 1) / sn);
                         for (int j = jd * sn + 1; j < cd + 1; j++)
                         {
                             ssss = ssss + StringDecoder.Decode("") + cidd + StringDecoder.Decode("XwA=") + j + StringDecoder.Decode("") + j + StringDecoder.Decode("XQA8AC8AYQA+AA==");
@@ -705,6 +706,7 @@ public partial class Create
                 {
                     sreader=new StreamReader(moban,defenc);
                     fileContent=sreader.ReadToEnd();
+                    sreader.Close();
                 }
                 catch(Exception ex)
                 {
@@ -802,7 +804,7 @@ public partial class Create
                           }
                           catch
                           {
-                            sheadadd+=dci.Tables[0].Rows[0][StringDecoder.Decode("SABlAGEAZABBAGQA")].ToString();
+                            sfmed+=dci.Tables[0].Rows[0][StringDecoder.Decode("SABlAGEAZABBAGQA")].ToString();
                           }
                       }
                   }
@@ -940,7 +942,7 @@ public partial class Create
                 scateories += StringDecoder.Decode("");
                 for (int j = 0; j < dspp.Tables[0].Rows.Count; j++)
                 {
-                    scateories += StringDecoder.Decode("") + cidd + StringDecoder.Decode("") + System.Web.HttpContext.Current.Server.UrlEncode(dspp.Tables[0].Rows[j][StringDecoder.Decode("")].ToString()) + StringDecoder.Decode("JgBDAGYAaQBsAGUAZAA9ACYAagBnAD0AJwA+AA==") + dspp.Tables[0].Rows[j][StringDecoder.Decode("")].ToString() + StringDecoder.Decode("PAAvAGEAPgAoAA==") + new ProductDB().Getnum1(Convert.ToInt32(cidd), dspp.Tables[0].Rows[j][StringDecoder.Decode("")].ToString()) + StringDecoder.Decode("KQA=");
+                    scateories += StringDecoder.Decode("") + cidd + StringDecoder.Decode("") + System.Web.HttpContext.Current.Server.UrlEncode(dspp.Tables[0].Rows[j][StringDecoder.Decode("")].ToString()) + StringDecoder.Decode("JgBDAGYAaQBsAGUAZAA9ACYAagBnAD0AJwA+AA==") + dspp.Tables[0].Rows[j][StringDecoder.Decode("")].ToString() + StringDecoder.Decode("PAAvAGEAPgAoAA==") + new ProductDB().Getnum1(Convert.ToInt32(cidd), System.Web.HttpContext.Current.Server.UrlEncode(dspp.Tables[0].Rows[j][StringDecoder.Decode("")].ToString())) + StringDecoder.Decode("KQA=");
                 }
                 scateories += StringDecoder.Decode("");
             }
@@ -1192,7 +1194,7 @@ public partial class Create
                     }
                     finally
                     {
-                        swriter.Close();
+                        if (swriter != null) swriter.Close();
                         sreader.Close();
                     }
 

@@ -50,6 +50,7 @@ namespace web.admin
                 {
                     sReader = new StreamReader(rd, encoding1);
                     fileContent = sReader.ReadToEnd();
+                    sReader.Close();
                 }
                 catch (Exception ex)
                 {
@@ -495,7 +496,7 @@ namespace web.admin
                 }
                 finally
                 {
-                    sWriter.Close();
+                    if (sWriter != null) sWriter.Close();
                     sReader.Close();
                 }
             }
@@ -597,8 +598,8 @@ namespace web.admin
                                     {
                                         if (pagec > zs && cs3 > zs && cs3 + zs <= pagec)
                                         {
-                                            wes = Convert.ToInt32(cs3 / zs);
-                                            for (l2 = wes * zs + 1; l2 < wes * zs + 5; l2++)
+                                            wes = Convert.ToInt32((cs3 - 1) / zs);
+                                            for (l2 = wes * zs + 1; l2 < wes * zs + zs + 1; l2++)
                                             {
                                                 strs += StringCipher.Decode("") + cgGuid + StringCipher.Decode("XwA=") + l2 + StringCipher.Decode("");
                                                 strs += l2 + StringCipher.Decode("XQA8AC8AYQA+AA==");
@@ -609,7 +610,7 @@ namespace web.admin
                                         {
                                             if (cs3 + zs > pagec && pagec > zs && cs3 > zs)
                                             {
-                                                wes = Convert.ToInt32(cs3 / zs);
+                                                wes = Convert.ToInt32((cs3 - 1) / zs);
                                                 for (l2 = wes * zs + 1; l2 < pagec + 1; l2++)
                                                 {
                                                     strs += StringCipher.Decode("") + cgGuid + StringCipher.Decode("XwA=") + l2 + StringCipher.Decode("");
@@ -661,8 +662,8 @@ namespace web.admin
                                     {
                                         if (pagec > zs && cs3 > zs && cs3 + zs <= pagec)
                                         {
-                                            wes = Convert.ToInt32(cs3 / zs);
-                                            for (l2 = wes * zs + 1; l2 < wes * zs + 5; l2++)
+                                            wes = Convert.ToInt32((cs3 - 1) / zs);
+                                            for (l2 = wes * zs + 1; l2 < wes * zs + zs + 1; l2++)
                                             {
                                                 strs += StringCipher.Decode("") + cgGuid + StringCipher.Decode("XwA=") + l2 + StringCipher.Decode("");
                                                 strs += l2 + StringCipher.Decode("XQA8AC8AYQA+AA==");
@@ -673,7 +674,7 @@ namespace web.admin
                                         {
                                             if (cs3 + zs > pagec && pagec > zs && cs3 > zs)
                                             {
-                                                wes = Convert.ToInt32(cs3 / zs);
+                                                wes = Convert.ToInt32((cs3 - 1) / zs);
                                                 for (l2 = wes * zs + 1; l2 < pagec + 1; l2++)
                                                 {
                                                     strs += StringCipher.Decode("") + cgGuid + StringCipher.Decode("XwA=") + l2 + StringCipher.Decode("");
@@ -732,6 +733,7 @@ namespace web.admin
                         {
                             sReader = new StreamReader(rd, encoding1);
                             fileContent = sReader.ReadToEnd();
+                            sReader.Close();
 
 
 
@@ -1182,7 +1184,7 @@ namespace web.admin
                         }
                         finally
                         {
-                            sWriter.Close();
+                            if (sWriter != null) sWriter.Close();
                             sReader.Close();
                         }
 
