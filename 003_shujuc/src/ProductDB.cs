@@ -17,7 +17,7 @@ namespace shujuc
 		public ProductDetails GetProductDetails(int productID)
 		{
 			SqlConnection myConnection = new SqlConnection(ConnectionString.GetConnectionString());
-			SqlCommand myCommand = new SqlCommand("SELECT ProductID, Name, MemberPrice, MarketPrice, ThumbnailImg, Protype FROM Product WHERE ProductID = @ProductID", myConnection);
+			SqlCommand myCommand = new SqlCommand("SELECT ProductID, Name, MemberPrice, MarketPrice, ThumbnailImg, Protype, Sjid FROM Product WHERE ProductID = @ProductID", myConnection);
 			myCommand.Parameters.AddWithValue("@ProductID", productID);
 			myConnection.Open();
 			SqlDataReader myReader = myCommand.ExecuteReader(CommandBehavior.CloseConnection);
@@ -31,6 +31,7 @@ namespace shujuc
 				product.MarketPrice = myReader.GetDecimal(3);
 				product.ThumbnailImg = myReader.GetString(4);
 				product.Protype = myReader.GetString(5);
+				product.Sjid = myReader.GetInt32(6);
 			}
 			myReader.Close();
 			return product;

@@ -125,6 +125,14 @@ public class Cz : System.Web.UI.Page
                 int operation;
                 if (operationMap.TryGetValue(operationType, out operation))
                 {
+                    // A supplier changes only its own products (operations 8 to 13); every other operation is an administrator's.
+                    if ((WebUtils.CurrentUser == null || new shujuc.AdminDB().GetAdminDetailsFromMemberID(WebUtils.CurrentUser.MemberID) == null)
+                        && (operation < 8 || operation > 13 || new shujuc.ProductDB().GetProductDetails(int.Parse(Request.QueryString[StringDecoder.Decode(operation < 10 ? "cABpAGQA" : "UABJAEQA")].Trim()))?.Sjid != int.Parse(Session[StringDecoder.Decode("VQBzAGUAcgBJAEQA")].ToString())))
+                    {
+                        Response.Write(WebUtils.ShowMsg(StringDecoder.Decode("")));
+                        Response.End();
+                        return;
+                    }
                     switch (operation)
                     {
                         #region 删除属性
@@ -477,6 +485,7 @@ public class Cz : System.Web.UI.Page
             {
                 objSReader = new System.IO.StreamReader(templatePath, encoding);
                 fileContent = objSReader.ReadToEnd();
+                objSReader.Close();
             }
             catch (Exception ex)
             {
@@ -628,7 +637,7 @@ public class Cz : System.Web.UI.Page
             //本分类热销商品
             string topSaleProduct = string.Empty;
             DataTable dtspp = BindTopSaleProductListt(8, cid);
-            if (dtspp.Rows.Count > 10)
+            if (dtspp.Rows.Count > 0)
             {
                 topSaleProduct = topSaleProduct + StringDecoder.Decode("PAB0AGEAYgBsAGUAIAB3AGkAZAB0AGgAPQAxADgANQAgAGgAZQBpAGcAaAB0AD0AMgA0ADQAIABiAG8AcgBkAGUAcgA9ADAAIABjAGUAbABsAHAAYQBkAGQAaQBuAGcAPQAwACAAYwBlAGwAbABzAHAAYQBjAGkAbgBnAD0AMAA+ADwAdAByACAAYwBsAGEAcwBzAD0AcwB0ADMAPgAgAA==");
                 int n = 1;
@@ -922,15 +931,15 @@ public class Cz : System.Web.UI.Page
                         }
                         else if (pageCount > g && k > g && k + g <= pageCount)
                         {
-                            int of = (int)(k / g);
-                            for (p = of * g + 1; p < of * g + 5; p++)
+                            int of = (int)((k - 1) / g);
+                            for (p = of * g + 1; p < of * g + g + 1; p++)
                             {
                                 page = page + StringDecoder.Decode("") + cid + StringDecoder.Decode("XwA=") + p + StringDecoder.Decode("") + p + StringDecoder.Decode("XQA8AC8AYQA+AA==");
                             }
                         }
                         else if (k + g > pageCount && pageCount > g && k > g)
                         {
-                            int of = (int)(k / g);
+                            int of = (int)((k - 1) / g);
                             for (p = of * g + 1; p < pageCount + 1; p++)
                             {
                                 page = page + StringDecoder.Decode("") + cid + StringDecoder.Decode("XwA=") + p + StringDecoder.Decode("") + p + StringDecoder.Decode("XQA8AC8AYQA+AA==");
@@ -963,15 +972,15 @@ public class Cz : System.Web.UI.Page
                         }
                         else if (pageCount > g && k > g && k + g <= pageCount)
                         {
-                            int of = (int)(k / g);
-                            for (p = of * g + 1; p < of * g + 5; p++)
+                            int of = (int)((k - 1) / g);
+                            for (p = of * g + 1; p < of * g + g + 1; p++)
                             {
                                 page = page + StringDecoder.Decode("") + cid + StringDecoder.Decode("XwA=") + p + StringDecoder.Decode("") + p + StringDecoder.Decode("XQA8AC8AYQA+AA==");
                             }
                         }
                         else if (k + g > pageCount && pageCount > g && k > g)
                         {
-                            int of = (int)(k / g);
+                            int of = (int)((k - 1) / g);
                             for (p = of * g + 1; p < pageCount + 1; p++)
                             {
                                 page = page + StringDecoder.Decode("") + cid + StringDecoder.Decode("XwA=") + p + StringDecoder.Decode("") + p + StringDecoder.Decode("XQA8AC8AYQA+AA==");
@@ -1012,6 +1021,7 @@ public class Cz : System.Web.UI.Page
                     {
                         objSReader = new System.IO.StreamReader(templatePath, encoding);
                         fileContent = objSReader.ReadToEnd();
+                        objSReader.Close();
                     }
                     catch (Exception ex)
                     {
@@ -1163,7 +1173,7 @@ public class Cz : System.Web.UI.Page
                     //本分类热销商品
                     string topSaleProduct = string.Empty;
                     DataTable dtspp = BindTopSaleProductListt(8, cid);
-                    if (dtspp.Rows.Count > 10)
+                    if (dtspp.Rows.Count > 0)
                     {
                         topSaleProduct = topSaleProduct + StringDecoder.Decode("PAB0AGEAYgBsAGUAIAB3AGkAZAB0AGgAPQAxADgANQAgAGgAZQBpAGcAaAB0AD0AMgA0ADQAIABiAG8AcgBkAGUAcgA9ADAAIABjAGUAbABsAHAAYQBkAGQAaQBuAGcAPQAwACAAYwBlAGwAbABzAHAAYQBjAGkAbgBnAD0AMAA+ADwAdAByACAAYwBsAGEAcwBzAD0AcwB0ADMAPgAgAA==");
                         int n = 1;
