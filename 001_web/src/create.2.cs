@@ -74,7 +74,6 @@ public partial class Create
           smetetitle=dciu.Tables[0].Rows[0][StringDecoder.Decode("")].ToString();
       }
       
-      string sheadadd=string.Empty;
       string sheadadd_rg=string.Empty;
       if(Convert.ToInt32(cidd)>0)
       {
@@ -721,7 +720,6 @@ public partial class Create
                 {
                     smetetitle = dci.Tables[0].Rows[0][StringDecoder.Decode("")].ToString();
                 }
-                string sheadadd=string.Empty;
                 string sheadadd_rg=string.Empty;
                 if (Convert.ToInt32(cidd) > 0)
                 {
