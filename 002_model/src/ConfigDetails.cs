@@ -147,21 +147,21 @@ namespace model
         private bool _alipayOpen;
         private string _alipayButtonImage;
 
-        private int _isskf;
-        private int _issfs;
-        private int _isszsh;
+        private int _iskf;
+        private int _isfs;
+        private int _iszsh;
         private int _ispsh;
         private int _iszjf;
         private decimal _iszdjq;
 
-        private int _isppjf;
-        private decimal _isdjq;
+        private int _ispjf;
+        private decimal _ispdjq;
 
-        private int _isstjf;
-        private decimal _isstdjq;
+        private int _istjf;
+        private decimal _istdjq;
 
         private int _ishs;
-        private int _issthz;
+        private int _istsh;
 
         private string _path;
 
@@ -171,14 +171,9 @@ namespace model
         public ConfigDetails()
         { }
 
-        /// <summary>
-        /// Several of these properties do not match their backing field names. Iskf uses _isskf,
-        /// Isfs uses _issfs, Ispjf uses _isppjf, Ispdjq uses _isdjq and Istsh uses _issthz. Search
-        /// by the field name when tracing a value.
-        /// </summary>
-        public int Iskf { get { return _isskf; } set { _isskf = value; } }
-        public int Isfs { get { return _issfs; } set { _issfs = value; } }
-        public int Iszsh { get { return _isszsh; } set { _isszsh = value; } }
+        public int Iskf { get { return _iskf; } set { _iskf = value; } }
+        public int Isfs { get { return _isfs; } set { _isfs = value; } }
+        public int Iszsh { get { return _iszsh; } set { _iszsh = value; } }
         public int Ispsh { get { return _ispsh; } set { _ispsh = value; } }
         public int Iszjf { get { return _iszjf; } set { _iszjf = value; } }
         /// <summary>
@@ -187,14 +182,14 @@ namespace model
         /// </summary>
         public decimal Iszdjq { get { return _iszdjq; } set { _iszdjq = value; } }
 
-        public int Ispjf { get { return _isppjf; } set { _isppjf = value; } }
-        public decimal Ispdjq { get { return _isdjq; } set { _isdjq = value; } }
+        public int Ispjf { get { return _ispjf; } set { _ispjf = value; } }
+        public decimal Ispdjq { get { return _ispdjq; } set { _ispdjq = value; } }
 
-        public int Istjf { get { return _isstjf; } set { _isstjf = value; } }
-        public decimal Istdjq { get { return _isstdjq; } set { _isstdjq = value; } }
+        public int Istjf { get { return _istjf; } set { _istjf = value; } }
+        public decimal Istdjq { get { return _istdjq; } set { _istdjq = value; } }
 
         public int Ishs { get { return _ishs; } set { _ishs = value; } }
-        public int Istsh { get { return _issthz; } set { _issthz = value; } }
+        public int Istsh { get { return _istsh; } set { _istsh = value; } }
 
         /// <summary>
         /// 支付宝开启

@@ -8,11 +8,7 @@ namespace model
     public class CssItem
     {
         private string _cssbulletin;
-        /// <summary>
-        /// This field is spelled "gatnav" but is exposed as CssCatNav, so a text search for
-        /// "catnav" will not find the field.
-        /// </summary>
-        private string _cssgatnav;
+        private string _csscatnav;
         //密码修改
         private string _csschangepw;
         //关于我们
@@ -105,8 +101,8 @@ namespace model
 
         public string CssCatNav
         {
-            set { _cssgatnav = value; }
-            get { return _cssgatnav; }
+            set { _csscatnav = value; }
+            get { return _csscatnav; }
         }
 
         public string CssChangePW
