@@ -40,7 +40,7 @@ namespace shujuc
 			{
 				SqlCommand myCommand=new SqlCommand(Encoding.GetString("UwBFAEwARQBDAFQAIABNAGEAeAAoAEwAaQBuAGsASQBEACkAIAArACAAMQAgAEYAUgBPAE0AIABMAGkAbgBrAA=="),myConnection);
 				string tempMax=myCommand.ExecuteScalar().ToString();
-				i=int.Parse((tempMax=="")?Encoding.GetString("MQA="):tempMax.ToString());
+				i=int.Parse((tempMax=="")?Encoding.GetString("MQA="):tempMax);
 				int sort=i;
 				SqlCommand myCommand2=new SqlCommand(Encoding.GetString("SQBOAFMARQBSAFQAIABJAE4AVABPACAATABpAG4AawAgACgATABpAG4AawBJAEQALABbAE4AYQBtAGUAXQAsAFUAcgBsACwAUgBlAG0AYQByAGsALABMAG8AZwBvACwAQQBkAGQAVABpAG0AZQAsAFMAbwByAHQALABIAG8AbQBlACwAUABhAHMAcwBlAGQAKQAgAFYAQQBMAFUARQBTACAAKAA=") + i + Encoding.GetString("LAAnAA==")+name.Replace(Encoding.GetString("JwA="),Encoding.GetString("JwAnAA=="))+"','"+url.Replace(Encoding.GetString("JwA="),Encoding.GetString("JwAnAA=="))+"','"+remark.Replace(Encoding.GetString("JwA="),Encoding.GetString("JwAnAA=="))+"','"+logo.Replace(Encoding.GetString("JwA="),Encoding.GetString("JwAnAA=="))+"','"+addTime+Encoding.GetString("JwAsAA==")+sort+Encoding.GetString("LAA=")+(home?Encoding.GetString("MQA="):Encoding.GetString("MAA="))+Encoding.GetString("LAA=")+(passed?Encoding.GetString("MQA="):Encoding.GetString("MAA="))+Encoding.GetString("KQA="),myConnection);
 				myCommand2.ExecuteNonQuery();
@@ -79,7 +79,7 @@ namespace shujuc
 			{
 				SqlCommand myCommand=new SqlCommand(Encoding.GetString("UwBFAEwARQBDAFQAIABNAGEAeAAoAEwAaQBuAGsASQBEACkAIAArACAAMQAgAEYAUgBPAE0AIABMAGkAbgBrAA=="),myConnection);
 				string tempMax=myCommand.ExecuteScalar().ToString();
-				i=int.Parse((tempMax=="")?Encoding.GetString("MQA="):tempMax.ToString());
+				i=int.Parse((tempMax=="")?Encoding.GetString("MQA="):tempMax);
 				int sort=i;
 				SqlCommand myCommand2=new SqlCommand(Encoding.GetString("SQBOAFMARQBSAFQAIABJAE4AVABPACAATABpAG4AawAgACgATABpAG4AawBJAEQALABbAE4AYQBtAGUAXQAsAFUAcgBsACwAUgBlAG0AYQByAGsALABMAG8AZwBvACwAQQBkAGQAVABpAG0AZQAsAFMAbwByAHQALABzAGoAaQBkACwASABvAG0AZQAsAFAAYQBzAHMAZQBkACkAIABWAEEATABVAEUAUwAgACgA") + i + Encoding.GetString("LAAnAA==")+name.Replace(Encoding.GetString("JwA="),Encoding.GetString("JwAnAA=="))+"','"+url.Replace(Encoding.GetString("JwA="),Encoding.GetString("JwAnAA=="))+"','"+remark.Replace(Encoding.GetString("JwA="),Encoding.GetString("JwAnAA=="))+"','"+logo.Replace(Encoding.GetString("JwA="),Encoding.GetString("JwAnAA=="))+"','"+addTime+Encoding.GetString("JwAsAA==")+sort+Encoding.GetString("LAA=")+sid+Encoding.GetString("LAA=")+(home?Encoding.GetString("MQA="):Encoding.GetString("MAA="))+Encoding.GetString("LAA=")+(passed?Encoding.GetString("MQA="):Encoding.GetString("MAA="))+Encoding.GetString("KQA="),myConnection);
 				myCommand2.ExecuteNonQuery();

@@ -3,11 +3,10 @@ namespace shujuc {
     using System;
     using System.Data;
     using System.Data.SqlClient;
-    using System.Text;
 
     public class PollDB {
         static PollDB() {
-            a.i();
+            Encoding.Initialize();
         }
 
         public int AddPoll(string title, string items, string vote, bool multiple, bool inIndex) {
@@ -16,10 +15,10 @@ namespace shujuc {
             connection.Open();
             int num = -1;
             try {
-                SqlCommand command = new SqlCommand(a.h("UwBFAEwARQBDAFQAIABNAGEAeAAoAFAAbwBsAGwASQBEACkAIAArACAAMQAgAEYAUgBPAE0AIABQAG8AbABsAA=="), connection);
-                string str = command.ExecuteScalar().ToString();
-                num = int.Parse((str == "") ? a.h("MQA=") : str.ToString());
-                SqlCommand command2 = new SqlCommand(a.h("SQBOAFMARQBSAFQAIABJAE4AVABPACAAUABvAGwAbAAgACgAUABvAGwAbABJAEQALABUAGkAdABsAGUALABJAHQAZQBtAHMALABWAG8AdABlACwATQB1AGwAdABpAHAAbABlACwAaQBuAEkAbgBkAGUAeAApACAAVgBBAEwAVQBFAFMAIAAoAA==") + num + a.h("LAAnAA==") + title.Replace(a.h("JwA="), a.h("JwAnAA==")) + a.h("")+ a.h("JwA=") + items.Replace(a.h("JwA="), a.h("JwAnAA==")) + a.h("")+ a.h("JwA=") + vote.Replace(a.h("JwA="), a.h("JwAnAA==")) + a.h("JwAsAA==") + (multiple ? a.h("MQA=") : a.h("MAA=")) + a.h("LAA=") + (inIndex ? a.h("MQA=") : a.h("MAA=")) + a.h("KQA="), connection);
+                SqlCommand command = new SqlCommand(Encoding.GetString("UwBFAEwARQBDAFQAIABNAGEAeAAoAFAAbwBsAGwASQBEACkAIAArACAAMQAgAEYAUgBPAE0AIABQAG8AbABsAA=="), connection);
+                string tempMax = command.ExecuteScalar().ToString();
+                num = int.Parse((tempMax == "") ? Encoding.GetString("MQA=") : tempMax);
+                SqlCommand command2 = new SqlCommand(Encoding.GetString("SQBOAFMARQBSAFQAIABJAE4AVABPACAAUABvAGwAbAAgACgAUABvAGwAbABJAEQALABUAGkAdABsAGUALABJAHQAZQBtAHMALABWAG8AdABlACwATQB1AGwAdABpAHAAbABlACwAaQBuAEkAbgBkAGUAeAApACAAVgBBAEwAVQBFAFMAIAAoAA==") + num + Encoding.GetString("LAAnAA==") + title.Replace(Encoding.GetString("JwA="), Encoding.GetString("JwAnAA==")) + Encoding.GetString("")+ Encoding.GetString("JwA=") + items.Replace(Encoding.GetString("JwA="), Encoding.GetString("JwAnAA==")) + Encoding.GetString("")+ Encoding.GetString("JwA=") + vote.Replace(Encoding.GetString("JwA="), Encoding.GetString("JwAnAA==")) + Encoding.GetString("JwAsAA==") + (multiple ? Encoding.GetString("MQA=") : Encoding.GetString("MAA=")) + Encoding.GetString("LAA=") + (inIndex ? Encoding.GetString("MQA=") : Encoding.GetString("MAA=")) + Encoding.GetString("KQA="), connection);
                 command2.ExecuteNonQuery();
             }
             catch {
@@ -36,10 +35,10 @@ namespace shujuc {
             connection.Open();
             int num = -1;
             try {
-                SqlCommand command = new SqlCommand(a.h("UwBFAEwARQBDAFQAIABNAGEAeAAoAFAAbwBsAGwASQBEACkAIAArACAAMQAgAEYAUgBPAE0AIABQAG8AbABsAA=="), connection);
-                string str = command.ExecuteScalar().ToString();
-                num = int.Parse((str == "") ? a.h("MQA=") : str.ToString());
-                SqlCommand command2 = new SqlCommand(a.h("SQBOAFMARQBSAFQAIABJAE4AVABPACAAUABvAGwAbAAgACgAUABvAGwAbABJAEQALABUAGkAdABsAGUALABJAHQAZQBtAHMALABWAG8AdABlACwATQB1AGwAdABpAHAAbABlACwAaQBuAEkAbgBkAGUAeAAsAHMAagBpAGQAKQAgAFYAQQBMAFUARQBTACAAKAA=") + num + a.h("LAAnAA==") + title.Replace(a.h("JwA="), a.h("JwAnAA==")) + a.h("")+ a.h("JwA=") + items.Replace(a.h("JwA="), a.h("JwAnAA==")) + a.h("")+ a.h("JwA=") + vote.Replace(a.h("JwA="), a.h("JwAnAA==")) + a.h("JwAsAA==") + (multiple ? a.h("MQA=") : a.h("MAA=")) + a.h("LAA=") + (inIndex ? a.h("MQA=") : a.h("MAA=")) + a.h("LAA=") + sid + a.h("KQA="), connection);
+                SqlCommand command = new SqlCommand(Encoding.GetString("UwBFAEwARQBDAFQAIABNAGEAeAAoAFAAbwBsAGwASQBEACkAIAArACAAMQAgAEYAUgBPAE0AIABQAG8AbABsAA=="), connection);
+                string tempMax = command.ExecuteScalar().ToString();
+                num = int.Parse((tempMax == "") ? Encoding.GetString("MQA=") : tempMax);
+                SqlCommand command2 = new SqlCommand(Encoding.GetString("SQBOAFMARQBSAFQAIABJAE4AVABPACAAUABvAGwAbAAgACgAUABvAGwAbABJAEQALABUAGkAdABsAGUALABJAHQAZQBtAHMALABWAG8AdABlACwATQB1AGwAdABpAHAAbABlACwAaQBuAEkAbgBkAGUAeAAsAHMAagBpAGQAKQAgAFYAQQBMAFUARQBTACAAKAA=") + num + Encoding.GetString("LAAnAA==") + title.Replace(Encoding.GetString("JwA="), Encoding.GetString("JwAnAA==")) + Encoding.GetString("")+ Encoding.GetString("JwA=") + items.Replace(Encoding.GetString("JwA="), Encoding.GetString("JwAnAA==")) + Encoding.GetString("")+ Encoding.GetString("JwA=") + vote.Replace(Encoding.GetString("JwA="), Encoding.GetString("JwAnAA==")) + Encoding.GetString("JwAsAA==") + (multiple ? Encoding.GetString("MQA=") : Encoding.GetString("MAA=")) + Encoding.GetString("LAA=") + (inIndex ? Encoding.GetString("MQA=") : Encoding.GetString("MAA=")) + Encoding.GetString("LAA=") + sid + Encoding.GetString("KQA="), connection);
                 command2.ExecuteNonQuery();
             }
             catch {
@@ -53,7 +52,7 @@ namespace shujuc {
         public int DeletePoll(int pollID) {
             SqlConnection connection = new SqlConnection(ConnectionString.GetConnectionString());
             ConfigDB.RENSALIO_CheckSql();
-            SqlCommand command = new SqlCommand(a.h("RABFAEwARQBUAEUAIABGAFIATwBNACAAUABvAGwAbAAgAFcASABFAFIARQAgAFAAbwBsAGwASQBEACAAPQAgAA==") + pollID, connection);
+            SqlCommand command = new SqlCommand(Encoding.GetString("RABFAEwARQBUAEUAIABGAFIATwBNACAAUABvAGwAbAAgAFcASABFAFIARQAgAFAAbwBsAGwASQBEACAAPQAgAA==") + pollID, connection);
             int num = 0;
             try {
                 connection.Open();
@@ -71,7 +70,7 @@ namespace shujuc {
         public PollDetails GetPollDetails(int pollID) {
             SqlConnection connection = new SqlConnection(ConnectionString.GetConnectionString());
             ConfigDB.RENSALIO_CheckSql();
-            SqlCommand command = new SqlCommand(a.h("UwBFAEwARQBDAFQAIABQAG8AbABsAEkARAAsAFQAaQB0AGwAZQAsAEkAdABlAG0AcwAsAFYAbwB0AGUALABNAHUAbAB0AGkAcABsAGUALABpAG4ASQBuAGQAZQB4ACwAcwBqAGkAZAAgAEYAUgBPAE0AIABQAG8AbABsACAAVwBIAEUAUgBFAAkAUABvAGwAbABJAEQAIAA9ACAA") + pollID, connection);
+            SqlCommand command = new SqlCommand(Encoding.GetString("UwBFAEwARQBDAFQAIABQAG8AbABsAEkARAAsAFQAaQB0AGwAZQAsAEkAdABlAG0AcwAsAFYAbwB0AGUALABNAHUAbAB0AGkAcABsAGUALABpAG4ASQBuAGQAZQB4ACwAcwBqAGkAZAAgAEYAUgBPAE0AIABQAG8AbABsACAAVwBIAEUAUgBFAAkAUABvAGwAbABJAEQAIAA9ACAA") + pollID, connection);
             PollDetails details = new PollDetails();
             connection.Open();
             try {
@@ -82,8 +81,8 @@ namespace shujuc {
                     details.Title = reader.GetString(1);
                     details.Items = reader.GetString(2);
                     details.Vote = reader.GetString(3);
-                    details.Multiple = reader.GetValue(4).ToString() == a.h("MQA=");
-                    details.inIndex = reader.GetValue(5).ToString() == a.h("MQA=");
+                    details.Multiple = reader.GetValue(4).ToString() == Encoding.GetString("MQA=");
+                    details.inIndex = reader.GetValue(5).ToString() == Encoding.GetString("MQA=");
                     details.Sjid = reader.GetInt32(6);
                 }
             }
@@ -96,14 +95,14 @@ namespace shujuc {
         public System.Data.SqlClient.SqlDataReader GetPolls() {
             SqlConnection connection = new SqlConnection(ConnectionString.GetConnectionString());
             ConfigDB.RENSALIO_CheckSql();
-            SqlCommand command = new SqlCommand(a.h("UwBFAEwARQBDAFQAIAAqACAARgBSAE8ATQAgAFAAbwBsAGwAIAB3AGgAZQByAGUAIABzAGoAaQBkAD0AMAAgAE8AUgBEAEUAUgAgAEIAWQAgAFAAbwBsAGwASQBEAA=="), connection);
+            SqlCommand command = new SqlCommand(Encoding.GetString("UwBFAEwARQBDAFQAIAAqACAARgBSAE8ATQAgAFAAbwBsAGwAIAB3AGgAZQByAGUAIABzAGoAaQBkAD0AMAAgAE8AUgBEAEUAUgAgAEIAWQAgAFAAbwBsAGwASQBEAA=="), connection);
             connection.Open();
             return command.ExecuteReader(CommandBehavior.CloseConnection);
         }
         public System.Data.SqlClient.SqlDataReader SjGetPolls(int sid) {
             SqlConnection connection = new SqlConnection(ConnectionString.GetConnectionString());
             ConfigDB.RENSALIO_CheckSql();
-            SqlCommand command = new SqlCommand(a.h("UwBFAEwARQBDAFQAIAAqACAARgBSAE8ATQAgAFAAbwBsAGwAIAB3AGgAZQByAGUAIABzAGoAaQBkAD0A") + sid + a.h("IABPAFIARABFAFIAIABCAFkAIABQAG8AbABsAEkARAA="), connection);
+            SqlCommand command = new SqlCommand(Encoding.GetString("UwBFAEwARQBDAFQAIAAqACAARgBSAE8ATQAgAFAAbwBsAGwAIAB3AGgAZQByAGUAIABzAGoAaQBkAD0A") + sid + Encoding.GetString("IABPAFIARABFAFIAIABCAFkAIABQAG8AbABsAEkARAA="), connection);
             connection.Open();
             return command.ExecuteReader(CommandBehavior.CloseConnection);
         }
@@ -111,21 +110,21 @@ namespace shujuc {
         public System.Data.SqlClient.SqlDataReader GetPolls(int inIndex) {
             SqlConnection connection = new SqlConnection(ConnectionString.GetConnectionString());
             ConfigDB.RENSALIO_CheckSql();
-            SqlCommand command = new SqlCommand(a.h("UwBFAEwARQBDAFQAIAAqACAARgBSAE8ATQAgAFAAbwBsAGwAIAB3AGgAZQByAGUAIABzAGoAaQBkAD0AMAAgAGEAbgBkACAAaQBuAEkAbgBkAGUAeAA9AA==") + inIndex + a.h("IABPAFIARABFAFIAIABCAFkAIABQAG8AbABsAEkARAAgAGQAZQBzAGMA"), connection);
+            SqlCommand command = new SqlCommand(Encoding.GetString("UwBFAEwARQBDAFQAIAAqACAARgBSAE8ATQAgAFAAbwBsAGwAIAB3AGgAZQByAGUAIABzAGoAaQBkAD0AMAAgAGEAbgBkACAAaQBuAEkAbgBkAGUAeAA9AA==") + inIndex + Encoding.GetString("IABPAFIARABFAFIAIABCAFkAIABQAG8AbABsAEkARAAgAGQAZQBzAGMA"), connection);
             connection.Open();
             return command.ExecuteReader(CommandBehavior.CloseConnection);
         }
         public System.Data.SqlClient.SqlDataReader SjGetPolls(int inIndex, int sid) {
             SqlConnection connection = new SqlConnection(ConnectionString.GetConnectionString());
             ConfigDB.RENSALIO_CheckSql();
-            SqlCommand command = new SqlCommand(a.h("UwBFAEwARQBDAFQAIAAqACAARgBSAE8ATQAgAFAAbwBsAGwAIAB3AGgAZQByAGUAIABzAGoAaQBkAD0A") + sid + a.h("IABhAG4AZAAgAGkAbgBJAG4AZABlAHgAPQA=") + inIndex + a.h("IABPAFIARABFAFIAIABCAFkAIABQAG8AbABsAEkARAAgAGQAZQBzAGMA"), connection);
+            SqlCommand command = new SqlCommand(Encoding.GetString("UwBFAEwARQBDAFQAIAAqACAARgBSAE8ATQAgAFAAbwBsAGwAIAB3AGgAZQByAGUAIABzAGoAaQBkAD0A") + sid + Encoding.GetString("IABhAG4AZAAgAGkAbgBJAG4AZABlAHgAPQA=") + inIndex + Encoding.GetString("IABPAFIARABFAFIAIABCAFkAIABQAG8AbABsAEkARAAgAGQAZQBzAGMA"), connection);
             connection.Open();
             return command.ExecuteReader(CommandBehavior.CloseConnection);
         }
 
         public System.Data.DataSet GetPollsByDataSet() {
             SqlConnection selectConnection = new SqlConnection(ConnectionString.GetConnectionString());
-            SqlDataAdapter adapter = new SqlDataAdapter(a.h("UwBFAEwARQBDAFQAIAAqACAARgBSAE8ATQAgAFAAbwBsAGwAIAB3AGgAZQByAGUAIABzAGoAaQBkAD0AMAAgAE8AUgBEAEUAUgAgAEIAWQAgAFAAbwBsAGwASQBEAA=="), selectConnection);
+            SqlDataAdapter adapter = new SqlDataAdapter(Encoding.GetString("UwBFAEwARQBDAFQAIAAqACAARgBSAE8ATQAgAFAAbwBsAGwAIAB3AGgAZQByAGUAIABzAGoAaQBkAD0AMAAgAE8AUgBEAEUAUgAgAEIAWQAgAFAAbwBsAGwASQBEAA=="), selectConnection);
             selectConnection.Open();
             DataSet dataSet = new DataSet();
             try {
@@ -138,7 +137,7 @@ namespace shujuc {
         }
         public System.Data.DataSet SjGetPollsByDataSet(int sid) {
             SqlConnection selectConnection = new SqlConnection(ConnectionString.GetConnectionString());
-            SqlDataAdapter adapter = new SqlDataAdapter(a.h("UwBFAEwARQBDAFQAIAAqACAARgBSAE8ATQAgAFAAbwBsAGwAIAB3AGgAZQByAGUAIABzAGoAaQBkAD0A") + sid + a.h("IABPAFIARABFAFIAIABCAFkAIABQAG8AbABsAEkARAA="), selectConnection);
+            SqlDataAdapter adapter = new SqlDataAdapter(Encoding.GetString("UwBFAEwARQBDAFQAIAAqACAARgBSAE8ATQAgAFAAbwBsAGwAIAB3AGgAZQByAGUAIABzAGoAaQBkAD0A") + sid + Encoding.GetString("IABPAFIARABFAFIAIABCAFkAIABQAG8AbABsAEkARAA="), selectConnection);
             selectConnection.Open();
             DataSet dataSet = new DataSet();
 
@@ -154,7 +153,7 @@ namespace shujuc {
         public int UpdatePoll(int pollID, string title, string items, string vote, bool multiple, bool inIndex) {
             SqlConnection connection = new SqlConnection(ConnectionString.GetConnectionString());
             ConfigDB.RENSALIO_CheckSql();
-            SqlCommand command = new SqlCommand(a.h("VQBQAEQAQQBUAEUAIABQAG8AbABsACAAUwBFAFQACQBUAGkAdABsAGUAIAA9ACAAJwA=") + title.Replace(a.h("JwA="), a.h("JwAnAA==")) + a.h("JwAsAEkAdABlAG0AcwAgAD0AIAAnAA==") + items.Replace(a.h("JwA="), a.h("JwAnAA==")) + a.h("JwAsAFYAbwB0AGUAIAA9ACAAJwA=") + vote.Replace(a.h("JwA="), a.h("JwAnAA==")) + a.h("") + (multiple ? a.h("MQA=") : a.h("MAA=")) + a.h("LABpAG4ASQBuAGQAZQB4ACAAPQAgAA==") + (inIndex ? a.h("MQA=") : a.h("MAA=")) + a.h("IABXAEgARQBSAEUAIABQAG8AbABsAEkARAAgAD0AIAA=") + pollID, connection);
+            SqlCommand command = new SqlCommand(Encoding.GetString("VQBQAEQAQQBUAEUAIABQAG8AbABsACAAUwBFAFQACQBUAGkAdABsAGUAIAA9ACAAJwA=") + title.Replace(Encoding.GetString("JwA="), Encoding.GetString("JwAnAA==")) + Encoding.GetString("JwAsAEkAdABlAG0AcwAgAD0AIAAnAA==") + items.Replace(Encoding.GetString("JwA="), Encoding.GetString("JwAnAA==")) + Encoding.GetString("JwAsAFYAbwB0AGUAIAA9ACAAJwA=") + vote.Replace(Encoding.GetString("JwA="), Encoding.GetString("JwAnAA==")) + Encoding.GetString("") + (multiple ? Encoding.GetString("MQA=") : Encoding.GetString("MAA=")) + Encoding.GetString("LABpAG4ASQBuAGQAZQB4ACAAPQAgAA==") + (inIndex ? Encoding.GetString("MQA=") : Encoding.GetString("MAA=")) + Encoding.GetString("IABXAEgARQBSAEUAIABQAG8AbABsAEkARAAgAD0AIAA=") + pollID, connection);
             int num = 0;
             try {
                 connection.Open();
@@ -171,7 +170,7 @@ namespace shujuc {
         public int UpdatePollinIndex(int pollID, int inIndex) {
             SqlConnection connection = new SqlConnection(ConnectionString.GetConnectionString());
             ConfigDB.RENSALIO_CheckSql();
-            SqlCommand command = new SqlCommand(a.h("VQBQAEQAQQBUAEUAIABQAG8AbABsACAAUwBFAFQAIABpAG4ASQBuAGQAZQB4ACAAPQAgAA==") + inIndex + a.h("IABXAEgARQBSAEUAIABQAG8AbABsAEkARAAgAD0AIAA=") + pollID, connection);
+            SqlCommand command = new SqlCommand(Encoding.GetString("VQBQAEQAQQBUAEUAIABQAG8AbABsACAAUwBFAFQAIABpAG4ASQBuAGQAZQB4ACAAPQAgAA==") + inIndex + Encoding.GetString("IABXAEgARQBSAEUAIABQAG8AbABsAEkARAAgAD0AIAA=") + pollID, connection);
             int num = 0;
             try {
                 connection.Open();
@@ -188,7 +187,7 @@ namespace shujuc {
         public int UpdatePollMultiple(int pollID, int multiple) {
             SqlConnection connection = new SqlConnection(ConnectionString.GetConnectionString());
             ConfigDB.RENSALIO_CheckSql();
-            SqlCommand command = new SqlCommand(a.h("VQBQAEQAQQBUAEUAIABQAG8AbABsACAAUwBFAFQAIABNAHUAbAB0AGkAcABsAGUAIAA9ACAA") + multiple + a.h("IABXAEgARQBSAEUAIABQAG8AbABsAEkARAAgAD0AIAA=") + pollID, connection);
+            SqlCommand command = new SqlCommand(Encoding.GetString("VQBQAEQAQQBUAEUAIABQAG8AbABsACAAUwBFAFQAIABNAHUAbAB0AGkAcABsAGUAIAA9ACAA") + multiple + Encoding.GetString("IABXAEgARQBSAEUAIABQAG8AbABsAEkARAAgAD0AIAA=") + pollID, connection);
             int num = 0;
             try {
                 connection.Open();
