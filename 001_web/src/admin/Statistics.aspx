@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="false" ValidateRequest="false" EnableEventValidation="false" Inherits="web.admin.ll" %>
+<%@ Page Language="C#" AutoEventWireup="false" ValidateRequest="false" EnableEventValidation="false" Inherits="web.admin.Statistics" %>
 <!DOCTYPE html>
 <html>
 <head><title>Statistics</title></head>

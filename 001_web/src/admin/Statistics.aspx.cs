@@ -9,10 +9,10 @@ using shujuc;
 using model;
 namespace web.admin
 {
-    public partial class ll:Page
+    public partial class Statistics:Page
     {
         Create creator = new Create();
-        static ll()
+        static Statistics()
         {
             AesCrypto.Initialize();
         }
