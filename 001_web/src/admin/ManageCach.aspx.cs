@@ -105,35 +105,30 @@ namespace web.admin
 
         private void lbtUpdate_Click(object source, System.EventArgs e)
         {
-            ConfigDB cdb = new ConfigDB();
             ClearAll();
             Response.Write(b.af("PABkAGkAdgAgAGEAbABpAGcAbgA9AGMAZQBuAHQAZQByAD4AEGKfUvRmsGVEAGUAZgBhAHUAbAB0AC4AaAB0AG0AbAA8AC8AZABpAHYAPgA="));
         }
 
         private void lbtUpdateList_Click(object source, System.EventArgs e)
         {
-            ConfigDB cdb = new ConfigDB();
             ClearAll();
             Response.Write(b.af("PABkAGkAdgAgAGEAbABpAGcAbgA9AGMAZQBuAHQAZQByAD4AEGKfUvRmsGVMAGkAcwB0AC4AYQBzAHAAeAA8AC8AZABpAHYAPgA="));
         }
 
         private void lbtUpdateNews_Click(object source, System.EventArgs e)
         {
-            ConfigDB cdb = new ConfigDB();
             ClearAll();
             Response.Write(b.af("PABkAGkAdgAgAGEAbABpAGcAbgA9AGMAZQBuAHQAZQByAD4AEGKfUvRmsGVOAGUAdwBzAEkAbgBkAGUAeAAuAGEAcwBwAHgAPAAvAGQAaQB2AD4A"));
         }
 
         private void lbtUpdatePrice_Click(object source, System.EventArgs e)
         {
-            ConfigDB cdb = new ConfigDB();
             ClearAll();
             Response.Write(b.af("PABkAGkAdgAgAGEAbABpAGcAbgA9AGMAZQBuAHQAZQByAD4AEGKfUvRmsGVQAHIAaQBjAGUASQBuAGYAbwAuAGEAcwBwAHgAPAAvAGQAaQB2AD4A"));
         }
 
         private void lbtUpdateSearch_Click(object source, System.EventArgs e)
         {
-            ConfigDB cdb = new ConfigDB();
             ClearAll();
             Response.Write(b.af("PABkAGkAdgAgAGEAbABpAGcAbgA9AGMAZQBuAHQAZQByAD4AEGKfUvRmsGVTAGUAYQByAGMAaAAuAGEAcwBwAHgAPAAvAGQAaQB2AD4A"));
         }

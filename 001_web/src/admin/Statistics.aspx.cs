@@ -58,15 +58,14 @@ namespace web.admin
                 HttpContext.Current.Response.End();
                 return;
             }
-            AdminDB H = new AdminDB();
             if (!IsPostBack)
             {
                 ConfigDetails de = new ConfigDB().GetSystemConfig();
                 txtCode.Text = de.StatsCode;
                 txtLoginLine.Text = de.StatsLoginUrl;
-                rb1.Checked = rb1.Text == de.StatsToolName ? true : false;
-                rb2.Checked = rb2.Text == de.StatsToolName ? true : false;
-                rb3.Checked = rb3.Text == de.StatsToolName ? true : false;
+                rb1.Checked = rb1.Text == de.StatsToolName;
+                rb2.Checked = rb2.Text == de.StatsToolName;
+                rb3.Checked = rb3.Text == de.StatsToolName;
                 lbName.Text = de.StatsToolName;
             }
         }

@@ -36,17 +36,17 @@ namespace web.admin
 
             if (!IsPostBack)
             {
-                this.Tbje.Text = config.Settings.Split('|')[10].ToString();
+                this.Tbje.Text = config.Settings.Split('|')[10];
             }
         }
         protected void dd_SelectedIndexChanged(object sender, EventArgs e)
         {
-            this.Tbje.Text = Convert.ToString(decimal.Parse(config.Settings.Split('|')[10].ToString()) * int.Parse(this.dd.SelectedValue.ToString()));
+            this.Tbje.Text = Convert.ToString(decimal.Parse(config.Settings.Split('|')[10]) * int.Parse(this.dd.SelectedValue));
         }
         protected void Button1_Click(object sender, EventArgs e)
         {
             shujuc.supply ssj = new shujuc.supply();
-            ssj.updatecz(int.Parse(Request.QueryString["id"].ToString()), 1, int.Parse(this.dd.SelectedValue.ToString()), System.DateTime.Now);
+            ssj.updatecz(int.Parse(Request.QueryString["id"]), 1, int.Parse(this.dd.SelectedValue), System.DateTime.Now);
             System.Web.HttpContext.Current.Response.Write("<script language=//javascript//>parent.location.reload(true);</script>");
 
         }

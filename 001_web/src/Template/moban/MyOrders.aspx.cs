@@ -23,7 +23,7 @@ namespace web.Template.moban
 
         protected void Btc_Click(object sender, EventArgs e)
         {
-            base.Response.Redirect(b.af("LgAuAC8ALgAuAC8ATQB5AG8AcgBkAGUAcgBzAC4AYQBzAHAAeAA/AE8AcgBkAGUAcgBOAG8APQA=") + this.Tddh.Text.ToString());
+            base.Response.Redirect(b.af("LgAuAC8ALgAuAC8ATQB5AG8AcgBkAGUAcgBzAC4AYQBzAHAAeAA/AE8AcgBkAGUAcgBOAG8APQA=") + this.Tddh.Text);
         }
 
         private void BindData()
@@ -191,7 +191,7 @@ namespace web.Template.moban
                 this.user = WebUtils.CurrentUser;
                 if (WebUtils.CurrentUser.Name == b.af("YQBuAG8AbgB5AG0AbwB1AHMA"))
                 {
-                    object datarurl = b.af("");
+                    string datarurl = b.af("");
                     if (this.config.html != "")
                     {
                         datarurl = b.af("aQBuAGQAZQB4AC4A") + this.config.html;

@@ -41,7 +41,7 @@ namespace web.Template.moban
             {
                 PaymentDB orders = new PaymentDB();
                 PaymentDetails details = orders.GetPaymentDetails(Convert.ToInt32(str));
-                s = details.Name.ToString();
+                s = details.Name;
                 return s;
             }
             catch
@@ -66,7 +66,7 @@ namespace web.Template.moban
                     this.user = WebUtils.CurrentUser;
                     if (WebUtils.CurrentUser.Name == b.af("YQBuAG8AbgB5AG0AbwB1AHMA"))
                     {
-                        object str = b.af("");
+                        string str = b.af("");
                         this.Response.Write(this.GetResourceString(b.af("TWVtYmVyTm90bG9naW4=")));
                         this.Response.Write(WebUtils.Redirect(b.af("Li4vLi4v") + ConfigurationManager.AppSettings[b.af("UwBoAG8AcABGAG8AbABkAGUAcgA=")] + str));
                         return;

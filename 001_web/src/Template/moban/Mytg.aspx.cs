@@ -21,8 +21,7 @@ namespace web.Template.moban
 
         public DataSet getds(int pid)
         {
-            DataSet currSet = new ProductDB().getAlltgsp(pid);
-            return currSet;
+            return new ProductDB().getAlltgsp(pid);
         }
 
         public string GetCurrency()
@@ -50,7 +49,7 @@ namespace web.Template.moban
                     this.user = WebUtils.CurrentUser;
                     if (WebUtils.CurrentUser.Name == b.af("YQBuAG8AbgB5AG0AbwB1AHMA"))
                     {
-                        object str = b.af("");
+                        string str = b.af("");
                         this.Response.Write(this.GetResourceString(b.af("TWVtYmVyTm90bG9naW4=")));
                         this.Response.Write(WebUtils.Redirect(b.af("Li4vLi4v") + ConfigurationManager.AppSettings[b.af("UwBoAG8AcABGAG8AbABkAGUAcgA=")] + str));
                         return;
