@@ -18,16 +18,16 @@ namespace web
         protected void Page_Load(object sender, EventArgs e)
         {
             config = new shujuc.ConfigDB().GetSystemConfig();
-            ProductDB r = new ProductDB();
+            ProductDB productDB = new ProductDB();
             int id;
-            model.ProductDetails r2 = int.TryParse(Request.QueryString["Id"], out id) ? r.GetProductDetails(id) : null;
-            if (config.Ishyck == 0 && r2 != null)
+            model.ProductDetails product = int.TryParse(Request.QueryString["Id"], out id) ? productDB.GetProductDetails(id) : null;
+            if (config.Ishyck == 0 && product != null)
             {
-                pri = "￥" + r2.MemberPrice.ToString("#0.00");
+                pri = "￥" + product.MemberPrice.ToString("#0.00");
             }
             else
             {
-                if (r2 != null)
+                if (product != null)
                 {
                     decimal discount = 100.0m;
                     if (WebUtils.CurrentUser == null)
@@ -47,7 +47,7 @@ namespace web
                             discount = 100.0m;
                         }
 
-                        pri = "￥" + (r2.MemberPrice * (discount / 100.0m)).ToString("#0.00") + "¤";
+                        pri = "￥" + (product.MemberPrice * (discount / 100.0m)).ToString("#0.00") + "¤";
                     }
                 }
                 else
