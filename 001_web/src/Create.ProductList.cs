@@ -23,34 +23,34 @@ namespace web
         {
             config = (new shujuc.ConfigDB()).GetSystemConfig();
             string pagerhtml = "";
-            int dz = 0; //一页显示的商品数量
-            int zzz = 0; //将显示的商品数量
+            int pageItems = 0; //一页显示的商品数量
+            int done = 0; //将显示的商品数量
             int num = 0;
             int i, total; //分页时用到的
             int maxpage = 5; //列表页面显示页码数
-            int qaz, klj; //分页用到的变量
+            int pageGroup; //分页用到的变量
             string search = "";
-            int ff = 0;
-            DataSet ds = (new shujuc.CategoryDB()).GetCategoryss(ff);
-            DataTable dt = (new shujuc.ProductDB()).GetCategoryProductsTable(ff);
+            int categoryId = 0;
+            DataSet ds = (new shujuc.CategoryDB()).GetCategoryss(categoryId);
+            DataTable dt = (new shujuc.ProductDB()).GetCategoryProductsTable(categoryId);
             int productcount = dt.Rows.Count;
             string productcont = "";
-            int db = 1;
+            int itemNo = 1;
             if (productcount == 0)
             {
                 productcont = StringDecoder.Decode("PGRpdiBhbGlnbj0iY2VudGVyIj6bwZP2TFt4ZbCL8JQ8YnLqg66RvpD3zv8=");
                 pagerhtml = "";
                 string lujing = HttpContext.Current.Server.MapPath(StringDecoder.Decode("fgAvAA=="))
                     + System.Configuration.ConfigurationManager.AppSettings[StringDecoder.Decode("VgBpAHIAdAB1AGEAbABEAGkAcgA=")] + StringDecoder.Decode("LwA=");
-                Encoding fm = Encoding.GetEncoding(StringDecoder.Decode("ZwBiADIAMwAxADIA"));
-                string mf = HttpContext.Current.Server.MapPath(StringDecoder.Decode("fgAvAA==")
+                Encoding encoding = Encoding.GetEncoding(StringDecoder.Decode("ZwBiADIAMwAxADIA"));
+                string templatePath = HttpContext.Current.Server.MapPath(StringDecoder.Decode("fgAvAA==")
                     + ConfigurationManager.AppSettings[StringDecoder.Decode("dABlAG0AcAA=")] + "/" + StringDecoder.Decode("776soo5Y"));//模板文件名称
                 StreamReader sr = null;
                 StreamWriter sw = null;
                 string tz = string.Empty;
                 try
                 {
-                    sr = new StreamReader(mf, fm);
+                    sr = new StreamReader(templatePath, encoding);
                     tz = sr.ReadToEnd();
                     sr.Close();
                 }
@@ -63,7 +63,7 @@ namespace web
                 //下面是一级列表页面的生成
                 string wen = StringDecoder.Decode("");
                 string piclist = string.Empty;
-                if (ff > 0)
+                if (categoryId > 0)
                 {
                     piclist = ds.Tables[0].Rows[0][StringDecoder.Decode("")].ToString();
                 }
@@ -72,7 +72,7 @@ namespace web
                     piclist = WebUtils.GetAD(24);
                 }
                 string headad = string.Empty;
-                if (ff > 0)
+                if (categoryId > 0)
                 {
                     headad = ds.Tables[0].Rows[0][StringDecoder.Decode("SABlAGEAZABBAGQA")].ToString();
                 }
@@ -80,14 +80,14 @@ namespace web
                 {
                     headad = WebUtils.GetAD(23);
                 }
-                DataTable dt2 = (new shujuc.CategoryDB()).GetSubCategoriess(ff);
+                DataTable dt2 = (new shujuc.CategoryDB()).GetSubCategoriess(categoryId);
                 if (dt2.Rows.Count.ToString() == StringDecoder.Decode("MAA="))
                 {
                     HasSubCategory = StringDecoder.Decode("bgBvAG4AZQA=");
                 }
                 string Categorylist = string.Empty;
                 Categorylist += StringDecoder.Decode("PAB0AGEAYgBsAGUAIABpAGQAPQAiAGQAbABTAHUAYgBDAGEAdABMAGkAcwB0ACIAIABjAGwAYQBzAHMAPQAiAHQAZABiAGcAIgAgAGMAZQBsAGwAcwBwAGEAYwBpAG4AZwA9ACIAMAAiACAAYwBlAGwAbABwAGEAZABkAGkAbgBnAD0AIgAzACIAIABiAG8AcgBkAGUAcgA9ACIAMAAiACAAcwB0AHkAbABlAD0AIgBiAG8AcgBkAGUAcgAtAGMAbwBsAGwAYQBwAHMAZQA6AGMAbwBsAGwAYQBwAHMAZQA7AE0AQQBSAEcASQBOAC0ATABFAEYAVAA6ADMAMABwAHgAIgA+ADwAdAByAD4A");
-                int bnkhj = 1;
+                int categoryNo = 1;
                 for (int ki = 0; ki < dt2.Rows.Count; ki++)
                 {
                     Categorylist += StringDecoder.Decode("") + dt2.Rows[ki][StringDecoder.Decode("QwBhAHQAZQBnAG8AcgB5AEkARAA=")].ToString()
@@ -106,18 +106,18 @@ namespace web
                     Categorylist += StringDecoder.Decode("PAAvAGEAPgAoAA==")
                                 + WebUtils.ProductNum(dt2.Rows[ki][StringDecoder.Decode("QwBhAHQAZQBnAG8AcgB5AEkARAA=")].ToString())
                                 + StringDecoder.Decode("KQA8AC8AdABkAD4A");
-                    if (bnkhj % 7 == 0)
+                    if (categoryNo % 7 == 0)
                     {
                         Categorylist += StringDecoder.Decode("PAAvAHQAcgA+ADwAdAByAD4A");
                     }
-                    bnkhj++;
+                    categoryNo++;
                 }
                 Categorylist += StringDecoder.Decode("");
                 tz = tz.Replace(StringDecoder.Decode("JAB0AGkAdABsAGUA"), config.SiteTitle);
                 tz = tz.Replace(StringDecoder.Decode("JABjAG8AbgB0AGUAbgB0AA=="), config.MetaDescription);
                 tz = tz.Replace(StringDecoder.Decode("JABrAGUAeQB3AG8AcgBkAA=="), config.MetaKeywords);
                 tz = tz.Replace(StringDecoder.Decode("JAB3AGgAZQByAGUA"), GetResourceString(StringDecoder.Decode("")));
-                tz = tz.Replace(StringDecoder.Decode("JABwAG8AcwA="), GetCurrentPositions(ff.ToString()));
+                tz = tz.Replace(StringDecoder.Decode("JABwAG8AcwA="), GetCurrentPositions(categoryId.ToString()));
                 tz = tz.Replace(StringDecoder.Decode("JABwAGkAYwBsAGkAcwB0AA=="), piclist);
                 tz = tz.Replace(StringDecoder.Decode("JABoAGUAYQBkAGEAZAA="), headad);
                 tz = tz.Replace(StringDecoder.Decode("JABoAGEAcwBjAGEAdABlAA=="), HasSubCategory);
@@ -135,7 +135,7 @@ namespace web
                 tz = tz.Replace(StringDecoder.Decode("JABmAGUAZQBkAGIAYQBjAGsA"), GetResourceString(StringDecoder.Decode("")));
                 try
                 {
-                    sw = new StreamWriter(lujing + wen, false, fm);
+                    sw = new StreamWriter(lujing + wen, false, encoding);
                     sw.Write(tz);
                     sw.Flush();
                 }
@@ -156,7 +156,7 @@ namespace web
                 #region 二种情况页面生成，商品数量大于每页显示商品的数量，商品数量小于每页显示商品数量，相等情况一起生成
                 for (int i2 = 0; i2 < dt.Rows.Count; i2++)
                 {
-                    if ((dz % ee) == 0)
+                    if ((pageItems % ee) == 0)
                     {
                         productcont += StringDecoder.Decode("PAB0AGEAYgBsAGUAIAB3AGkAZAB0AGgAPQAxADAAMAAlACAAYgBvAHIAZABlAHIAPQAwACAAYwBlAGwAbABwAGEAZABkAGkAbgBnAD0AMAAgAGMAZQBsAGwAcwBwAGEAYwBpAG4AZwA9ADAAIAA+ADwAdAByAD4A");
 
@@ -183,22 +183,22 @@ namespace web
                           dt.Rows[i2][StringDecoder.Decode("UAByAG8AZAB1AGMAdABJAEQA")].ToString())).ToString()
                                 + StringDecoder.Decode("");
                     productcont += StringDecoder.Decode("IAA8AC8AdAByAD4AIAA8AC8AdABhAGIAbABlAD4APAAvAHQAZAA+ADwALwB0AHIAPgA8AC8AdABhAGIAbABlAD4APAAvAHQAZAA+AA==");
-                    if ((db % 4) == 0)
+                    if ((itemNo % 4) == 0)
                     {
                         productcont += StringDecoder.Decode("PAAvAHQAcgA+ADwAdAByAD4A");
                     }
-                    if ((db % ee) == 0)
+                    if ((itemNo % ee) == 0)
                     {
                         productcont += StringDecoder.Decode("");
                     }
-                    if ((db % productcount) == 0)
+                    if ((itemNo % productcount) == 0)
                     {
                         productcont += StringDecoder.Decode("");
                     }
-                    dz++;
-                    zzz++;
-                    db++;
-                    if (dz == ee || zzz == productcount)
+                    pageItems++;
+                    done++;
+                    itemNo++;
+                    if (pageItems == ee || done == productcount)
                     {
                         num++;
                         if ((productcount % ee) == 0)
@@ -233,8 +233,8 @@ namespace web
                                     {
                                         if ((total > maxpage) && (num > maxpage) && (num + maxpage <= total))
                                         {
-                                            qaz = Convert.ToInt32((num - 1) / maxpage);
-                                            for (i = (qaz * maxpage) + 1; i < ((qaz * maxpage) + maxpage + 1); i++)
+                                            pageGroup = (num - 1) / maxpage;
+                                            for (i = (pageGroup * maxpage) + 1; i < ((pageGroup * maxpage) + maxpage + 1); i++)
                                             {
                                                 search += "<a href=List_" + i + StringDecoder.Decode("LgBoAHQAbQBsAD4A") + i + StringDecoder.Decode("XQA8AC8AYQA+AA==");
                                             }
@@ -243,8 +243,8 @@ namespace web
                                         {
                                             if (((num + maxpage) > total) && (total > maxpage) && (num > maxpage))
                                             {
-                                                qaz = Convert.ToInt32((num - 1) / maxpage);
-                                                for (i = (qaz * maxpage) + 1; i < total + 1; i++)
+                                                pageGroup = (num - 1) / maxpage;
+                                                for (i = (pageGroup * maxpage) + 1; i < total + 1; i++)
                                                 {
                                                     search += "<a href=List_" + i + StringDecoder.Decode("LgBoAHQAbQBsAD4A") + i + StringDecoder.Decode("XQA8AC8AYQA+AA==");
                                                 }
@@ -286,8 +286,8 @@ namespace web
                                     {
                                         if ((total > maxpage) && (num > maxpage) && (num + maxpage <= total))
                                         {
-                                            qaz = Convert.ToInt32((num - 1) / maxpage);    //整数部分
-                                            for (i = (qaz * maxpage) + 1; i < ((qaz * maxpage) + maxpage + 1); i++)
+                                            pageGroup = (num - 1) / maxpage;    //整数部分
+                                            for (i = (pageGroup * maxpage) + 1; i < ((pageGroup * maxpage) + maxpage + 1); i++)
                                             {
                                                 search += "<a href=List_" + i + StringDecoder.Decode("LgBoAHQAbQBsAD4A") + i + StringDecoder.Decode("XQA8AC8AYQA+AA==");
                                             }
@@ -296,8 +296,8 @@ namespace web
                                         {
                                             if (((num + maxpage) > total) && (total > maxpage) && (num > maxpage))
                                             {
-                                                qaz = Convert.ToInt32((num - 1) / maxpage);
-                                                for (i = (qaz * maxpage) + 1; i < total + 1; i++)
+                                                pageGroup = (num - 1) / maxpage;
+                                                for (i = (pageGroup * maxpage) + 1; i < total + 1; i++)
                                                 {
                                                     search += "<a href=List_" + i + StringDecoder.Decode("LgBoAHQAbQBsAD4A") + i + StringDecoder.Decode("XQA8AC8AYQA+AA==");
                                                 }
@@ -309,7 +309,6 @@ namespace web
                         }
                         if (num == 1)
                         {
-                            klj = 1;
                             string dsb = string.Empty;
                             if (total == 1)  //一页显示，没有下一页
                             {
@@ -324,7 +323,7 @@ namespace web
                         }
                         else //后面的页面，其中也有最后一页
                         {
-                            if (zzz == productcount)
+                            if (done == productcount)
                             {
                                 pagerhtml = StringDecoder.Decode("IAA8AGEAIABoAHIAZQBmAD0ATABpAHMAdABfADEALgBoAHQAbQBsAD4Alpl1mDwALwBhAD4AADB8AAAwPABhACAAaAByAGUAZgA9AEwAaQBzAHQAXwA=") + (num - 1) + ".html>" + StringDecoder.Decode("5LiK6aG15LiK6aG1") + "</a> " + "|" + search;
 
@@ -339,15 +338,15 @@ namespace web
                         //下面是一级列表页面的生成
                         string Fileslocation = HttpContext.Current.Server.MapPath(StringDecoder.Decode("fgAvAA=="))
                                                + System.Configuration.ConfigurationManager.AppSettings[StringDecoder.Decode("VgBpAHIAdAB1AGEAbABEAGkAcgA=")] + StringDecoder.Decode("LwA=");
-                        Encoding notdun = Encoding.GetEncoding(StringDecoder.Decode("ZwBiADIAMwAxADIA"));
-                        string mulu = HttpContext.Current.Server.MapPath(StringDecoder.Decode("fgAvAA==")
+                        Encoding encoding = Encoding.GetEncoding(StringDecoder.Decode("ZwBiADIAMwAxADIA"));
+                        string templatePath = HttpContext.Current.Server.MapPath(StringDecoder.Decode("fgAvAA==")
                                                                          + ConfigurationManager.AppSettings[StringDecoder.Decode("dABlAG0AcAA=")] + "/" + StringDecoder.Decode("776soo5Y"));
                         StreamReader sr = null;
                         StreamWriter sw = null;
                         string tz = string.Empty;
                         try
                         {
-                            sr = new StreamReader(mulu, notdun);
+                            sr = new StreamReader(templatePath, encoding);
                             tz = sr.ReadToEnd();
                             sr.Close();
                         }
@@ -359,7 +358,7 @@ namespace web
                         }
                         string wen = StringDecoder.Decode("776soo5Y8vaQ==") + num + StringDecoder.Decode("LmgAgWvS1YDVpYl1AGcYbmD0ScNl5foz5E5LdQ==");
                         string piclist = string.Empty;
-                        if (ff > 0)
+                        if (categoryId > 0)
                         {
                             piclist = ds.Tables[0].Rows[0][StringDecoder.Decode("")].ToString();
                         }
@@ -368,7 +367,7 @@ namespace web
                             piclist = WebUtils.GetAD(24);
                         }
                         string headad = string.Empty;
-                        if (ff > 0)
+                        if (categoryId > 0)
                         {
                             headad = ds.Tables[0].Rows[0][StringDecoder.Decode("SABlAGEAZABBAGQA")].ToString();
                         }
@@ -376,14 +375,14 @@ namespace web
                         {
                             headad = WebUtils.GetAD(23);
                         }
-                        DataTable dt2 = (new shujuc.CategoryDB()).GetSubCategoriess(ff);
+                        DataTable dt2 = (new shujuc.CategoryDB()).GetSubCategoriess(categoryId);
                         if (dt2.Rows.Count.ToString() == StringDecoder.Decode("MAA="))
                         {
                             HasSubCategory = StringDecoder.Decode("bgBvAG4AZQA=");
                         }
                         string Categorylist = string.Empty;
                         Categorylist += StringDecoder.Decode("PAB0AGEAYgBsAGUAIABpAGQAPQAiAGQAbABTAHUAYgBDAGEAdABMAGkAcwB0ACIAIABjAGwAYQBzAHMAPQAiAHQAZABiAGcAIgAgAGMAZQBsAGwAcwBwAGEAYwBpAG4AZwA9ACIAMAAiACAAYwBlAGwAbABwAGEAZABkAGkAbgBnAD0AIgAzACIAIABiAG8AcgBkAGUAcgA9ACIAMAAiACAAcwB0AHkAbABlAD0AIgBiAG8AcgBkAGUAcgAtAGMAbwBsAGwAYQBwAHMAZQA6AGMAbwBsAGwAYQBwAHMAZQA7AE0AQQBSAEcASQBOAC0ATABFAEYAVAA6ADMAMABwAHgAIgA+ADwAdAByAD4A");
-                        int bnkhj = 1;
+                        int categoryNo = 1;
                         for (int ki = 0; ki < dt2.Rows.Count; ki++)
                         {
                             Categorylist += StringDecoder.Decode("") + dt2.Rows[ki][StringDecoder.Decode("QwBhAHQAZQBnAG8AcgB5AEkARAA=")].ToString()
@@ -402,18 +401,18 @@ namespace web
                             Categorylist += StringDecoder.Decode("PAAvAGEAPgAoAA==")
                                         + WebUtils.ProductNum(dt2.Rows[ki][StringDecoder.Decode("QwBhAHQAZQBnAG8AcgB5AEkARAA=")].ToString())
                                         + StringDecoder.Decode("KQA8AC8AdABkAD4A");
-                            if (bnkhj % 7 == 0)
+                            if (categoryNo % 7 == 0)
                             {
                                 Categorylist += StringDecoder.Decode("PAAvAHQAcgA+ADwAdAByAD4A");
                             }
-                            bnkhj++;
+                            categoryNo++;
                         }
                         Categorylist += StringDecoder.Decode("");
                         tz = tz.Replace(StringDecoder.Decode("JAB0AGkAdABsAGUA"), config.SiteTitle);
                         tz = tz.Replace(StringDecoder.Decode("JABjAG8AbgB0AGUAbgB0AA=="), config.MetaDescription);
                         tz = tz.Replace(StringDecoder.Decode("JABrAGUAeQB3AG8AcgBkAA=="), config.MetaKeywords);
                         tz = tz.Replace(StringDecoder.Decode("JAB3AGgAZQByAGUA"), GetResourceString(StringDecoder.Decode("")));
-                        tz = tz.Replace(StringDecoder.Decode("JABwAG8AcwA="), GetCurrentPositions(ff.ToString()));
+                        tz = tz.Replace(StringDecoder.Decode("JABwAG8AcwA="), GetCurrentPositions(categoryId.ToString()));
                         tz = tz.Replace(StringDecoder.Decode("JABwAGkAYwBsAGkAcwB0AA=="), piclist);
                         tz = tz.Replace(StringDecoder.Decode("JABoAGUAYQBkAGEAZAA="), headad);
                         tz = tz.Replace(StringDecoder.Decode("JABoAGEAcwBjAGEAdABlAA=="), HasSubCategory);
@@ -431,7 +430,7 @@ namespace web
                         tz = tz.Replace(StringDecoder.Decode("JABmAGUAZQBkAGIAYQBjAGsA"), GetResourceString(StringDecoder.Decode("")));
                         try
                         {
-                            sw = new StreamWriter(Fileslocation + wen, false, notdun);
+                            sw = new StreamWriter(Fileslocation + wen, false, encoding);
                             sw.Write(tz);
                             sw.Flush();
                         }
@@ -446,7 +445,7 @@ namespace web
                             sr.Close();
                         }
                         //一级列表生成结束
-                        dz = 0;
+                        pageItems = 0;
                         productcont = "";
                         search = "";
                     }
