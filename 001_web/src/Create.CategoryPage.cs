@@ -28,7 +28,7 @@ public partial class Create
     config = new ConfigDB().GetSystemConfig();
 
     string cShtml = "";
-    int xh = 0, gs = 0,jd=0,cnt=0;
+    int xh = 0, gs = 0,pageGroup=0,cnt=0;
     int sn = 5,cd;
 
     DataTable dt_all = new ProductDB().GetCategoryProductsTable(Convert.ToInt32(cidd));
@@ -36,9 +36,9 @@ public partial class Create
 
     // 当栏目下沒有產品的時候 
     
-    String ssss = "";
+    String pageLinks = "";
 
-    int xvhnb = 1;
+    int itemNo = 1;
     string ss = "";
     if (rowc == 0)
     {
@@ -103,16 +103,16 @@ public partial class Create
                     iamgesrc=itemMatch.Groups[StringDecoder.Decode("cwByAGMA")].ToString();
                     hrefsrc=itemMatch.Groups[StringDecoder.Decode("cwByAGMA")].ToString().Split('.')[0]+StringDecoder.Decode("XwB4AC4A")+itemMatch.Groups[StringDecoder.Decode("cwByAGMA")].ToString().Split('.')[1];
                   }
-                  string dddddd=string.Empty;
+                  string pathPrefix=string.Empty;
                   if(System.Configuration.ConfigurationManager.AppSettings["VirtualDir"]!=null&&System.Configuration.ConfigurationManager.AppSettings["VirtualDir"].ToString()!="")
                   {
-                      dddddd=StringDecoder.Decode("");
+                      pathPrefix=StringDecoder.Decode("");
                   }
                   else
                   {
-                      dddddd=StringDecoder.Decode("LgAuAC8A");
+                      pathPrefix=StringDecoder.Decode("LgAuAC8A");
                   }
-                  sheadadd_rg+=StringDecoder.Decode("IABbACIA")+dddddd+System.Configuration.ConfigurationManager.AppSettings["VirtualDir"]+StringDecoder.Decode("LwA=")+hrefsrc+StringDecoder.Decode("IgAsACIAIgAsACIA")+word+StringDecoder.Decode("IgAsACIA")+dddddd+System.Configuration.ConfigurationManager.AppSettings["VirtualDir"]+StringDecoder.Decode("LwA=")+iamgesrc+StringDecoder.Decode("IgBdAA==");
+                  sheadadd_rg+=StringDecoder.Decode("IABbACIA")+pathPrefix+System.Configuration.ConfigurationManager.AppSettings["VirtualDir"]+StringDecoder.Decode("LwA=")+hrefsrc+StringDecoder.Decode("IgAsACIAIgAsACIA")+word+StringDecoder.Decode("IgAsACIA")+pathPrefix+System.Configuration.ConfigurationManager.AppSettings["VirtualDir"]+StringDecoder.Decode("LwA=")+iamgesrc+StringDecoder.Decode("IgBdAA==");
                   sheadadd_rg+=StringDecoder.Decode("LAA=");
               }
               if(sheadadd_rg.Length>0)
@@ -167,7 +167,7 @@ public partial class Create
           stuij=dciu.Tables[0].Rows[0][StringDecoder.Decode("YgBqAA==")].ToString();
       }
       
-      string ssssss="";
+      string topicList="";
       
       DataSet dzt=new TopicDB().Getallzt(Convert.ToInt32(cidd));
       if(dzt.Tables[0].Rows.Count>0)
@@ -178,11 +178,11 @@ public partial class Create
           {
           if(dzt.Tables[0].Rows[i][StringDecoder.Decode("")].ToString()==StringDecoder.Decode("MAA="))
           {
-          ssssss+=StringDecoder.Decode("")+dzt.Tables[0].Rows[i][StringDecoder.Decode("")].ToString()+StringDecoder.Decode("")+dzt.Tables[0].Rows[i][StringDecoder.Decode("egB0AG4AYQBtAGUA")].ToString()+StringDecoder.Decode("PAAvAGEAPgA8AC8AbABpAD4A");
+          topicList+=StringDecoder.Decode("")+dzt.Tables[0].Rows[i][StringDecoder.Decode("")].ToString()+StringDecoder.Decode("")+dzt.Tables[0].Rows[i][StringDecoder.Decode("egB0AG4AYQBtAGUA")].ToString()+StringDecoder.Decode("PAAvAGEAPgA8AC8AbABpAD4A");
           }
           else
           {
-          ssssss+=StringDecoder.Decode("")+dzt.Tables[0].Rows[i][StringDecoder.Decode("egB0AGwAagA=")].ToString()+StringDecoder.Decode("")+dzt.Tables[0].Rows[i][StringDecoder.Decode("egB0AG4AYQBtAGUA")].ToString()+StringDecoder.Decode("PAAvAGEAPgA8AC8AbABpAD4A");
+          topicList+=StringDecoder.Decode("")+dzt.Tables[0].Rows[i][StringDecoder.Decode("egB0AGwAagA=")].ToString()+StringDecoder.Decode("")+dzt.Tables[0].Rows[i][StringDecoder.Decode("egB0AG4AYQBtAGUA")].ToString()+StringDecoder.Decode("PAAvAGEAPgA8AC8AbABpAD4A");
           }
           }
           catch
@@ -509,7 +509,7 @@ public partial class Create
       fileContent = fileContent.Replace(StringDecoder.Decode(""), cShtml);
       fileContent = fileContent.Replace(StringDecoder.Decode(""), scateories);
       fileContent = fileContent.Replace(StringDecoder.Decode(""), itemxunz);
-      fileContent = fileContent.Replace(StringDecoder.Decode("JAB6AHQAbABiAA=="), ssssss); //专题的
+      fileContent = fileContent.Replace(StringDecoder.Decode("JAB6AHQAbABiAA=="), topicList); //专题的
       fileContent = fileContent.Replace(StringDecoder.Decode(""), dciu.Tables[0].Rows[0][StringDecoder.Decode("bgBhAG0AZQA=")].ToString());
       fileContent = fileContent.Replace(StringDecoder.Decode("JAByAHgAbABiAA=="), jclcp20);
       fileContent = fileContent.Replace(StringDecoder.Decode(""), WebUtils.GetNewss(0, 5, 13, StringDecoder.Decode("agBpAGEAbgAuAGoAcABnAA=="), "", "", 0));//信息中心
@@ -567,22 +567,22 @@ public partial class Create
             ss = ss + StringDecoder.Decode("IAA8AHQAZAAgAGEAbABpAGcAbgA9AGwAZQBmAHQAIABjAGwAYQBzAHMAPQBTAFQAWQBMAEUANgA+ADwAcwBwAGEAbgAgAGMAbABhAHMAcwA9AFMAVABZAEwARQA4AD4A") + WebUtils.GetRating(Convert.ToInt32(dt_all.Rows[row][StringDecoder.Decode("UAByAG8AZAB1AGMAdABJAEQA")].ToString())) + StringDecoder.Decode("") + new ReviewDB().Getplnum(Convert.ToInt32(dt_all.Rows[row][StringDecoder.Decode("UAByAG8AZAB1AGMAdABJAEQA")].ToString())).ToString() + StringDecoder.Decode("");
             ss = ss + StringDecoder.Decode("IAA8AC8AdAByAD4AIAA8AC8AdABhAGIAbABlAD4APAAvAHQAZAA+ADwALwB0AHIAPgA8AC8AdABhAGIAbABlAD4APAAvAHQAZAA+AA==");
 
-            if (xvhnb % 4 == 0)
+            if (itemNo % 4 == 0)
             {
                 ss = ss + StringDecoder.Decode("PAAvAHQAcgA+ADwAdAByAD4A");
             }
 
-            if (xvhnb % hts == 0)
+            if (itemNo % hts == 0)
             {
                 ss = ss + StringDecoder.Decode("");
             }
 
-            if (xvhnb % rowc == 0)
+            if (itemNo % rowc == 0)
             {
                 ss = ss + StringDecoder.Decode("");
             }
 
-            xh++; cnt++; xvhnb++;
+            xh++; cnt++; itemNo++;
             if (xh == hts || cnt == rowc)
             {
                 gs++;
@@ -594,37 +594,37 @@ public partial class Create
                     {
                         for (int j = 1; j < cd + 1; j++)
                         {
-                            ssss = ssss + StringDecoder.Decode("") + cidd + StringDecoder.Decode("XwA=") + j + StringDecoder.Decode("") + j + StringDecoder.Decode("XQA8AC8AYQA+AA==");
+                            pageLinks = pageLinks + StringDecoder.Decode("") + cidd + StringDecoder.Decode("XwA=") + j + StringDecoder.Decode("") + j + StringDecoder.Decode("XQA8AC8AYQA+AA==");
                         }
                     }
                     else if (gs <= sn && cd <= sn)
                     {
                         for (int j = 1; j < (cd) + 1; j++)
                         {
-                            ssss = ssss + StringDecoder.Decode("") + cidd + StringDecoder.Decode("XwA=") + j + StringDecoder.Decode("") + j + StringDecoder.Decode("XQA8AC8AYQA+AA==");
+                            pageLinks = pageLinks + StringDecoder.Decode("") + cidd + StringDecoder.Decode("XwA=") + j + StringDecoder.Decode("") + j + StringDecoder.Decode("XQA8AC8AYQA+AA==");
                         }
                     }
                     else if (gs <= sn && cd > sn)
                     {
                         for (int j = 1; j < (sn) + 1; j++)
                         {
-                            ssss = ssss + StringDecoder.Decode("") + cidd + StringDecoder.Decode("XwA=") + j + StringDecoder.Decode("") + j + StringDecoder.Decode("XQA8AC8AYQA+AA==");
+                            pageLinks = pageLinks + StringDecoder.Decode("") + cidd + StringDecoder.Decode("XwA=") + j + StringDecoder.Decode("") + j + StringDecoder.Decode("XQA8AC8AYQA+AA==");
                         }
                     }
                     else if (cd > sn && gs > sn && gs + sn <= cd)
                     {
-                        jd = Convert.ToInt32((gs - 1) / sn);
-                        for (int j = jd * sn + 1; j < jd * sn + sn + 1; j++)
+                        pageGroup = (gs - 1) / sn;
+                        for (int j = pageGroup * sn + 1; j < pageGroup * sn + sn + 1; j++)
                         {
-                            ssss = ssss + StringDecoder.Decode("") + cidd + StringDecoder.Decode("XwA=") + j + StringDecoder.Decode("") + j + StringDecoder.Decode("XQA8AC8AYQA+AA==");
+                            pageLinks = pageLinks + StringDecoder.Decode("") + cidd + StringDecoder.Decode("XwA=") + j + StringDecoder.Decode("") + j + StringDecoder.Decode("XQA8AC8AYQA+AA==");
                         }
                     }
                     else if (gs + sn > cd && cd > sn && gs > sn)
                     {
-                        jd = Convert.ToInt32((gs - 1) / sn);
-                        for (int j = jd * sn + 1; j < cd + 1; j++)
+                        pageGroup = (gs - 1) / sn;
+                        for (int j = pageGroup * sn + 1; j < cd + 1; j++)
                         {
-                            ssss = ssss + StringDecoder.Decode("") + cidd + StringDecoder.Decode("XwA=") + j + StringDecoder.Decode("") + j + StringDecoder.Decode("XQA8AC8AYQA+AA==");
+                            pageLinks = pageLinks + StringDecoder.Decode("") + cidd + StringDecoder.Decode("XwA=") + j + StringDecoder.Decode("") + j + StringDecoder.Decode("XQA8AC8AYQA+AA==");
                         }
                     }
                 }
@@ -635,37 +635,37 @@ public partial class Create
                     {
                         for (int j = 1; j < cd + 1; j++)
                         {
-                            ssss = ssss + StringDecoder.Decode("") + cidd + StringDecoder.Decode("XwA=") + j + StringDecoder.Decode("") + j + StringDecoder.Decode("XQA8AC8AYQA+AA==");
+                            pageLinks = pageLinks + StringDecoder.Decode("") + cidd + StringDecoder.Decode("XwA=") + j + StringDecoder.Decode("") + j + StringDecoder.Decode("XQA8AC8AYQA+AA==");
                         }
                     }
                     else if (gs <= sn && cd <= sn)
                     {
                         for (int j = 1; j < cd + 1; j++)
                         {
-                            ssss = ssss + StringDecoder.Decode("") + cidd + StringDecoder.Decode("XwA=") + j + StringDecoder.Decode("") + j + StringDecoder.Decode("XQA8AC8AYQA+AA==");
+                            pageLinks = pageLinks + StringDecoder.Decode("") + cidd + StringDecoder.Decode("XwA=") + j + StringDecoder.Decode("") + j + StringDecoder.Decode("XQA8AC8AYQA+AA==");
                         }
                     }
                     else if (gs <= sn && cd > sn)
                     {
                         for (int j = 1; j < (sn) + 1; j++)
                         {
-                            ssss = ssss + StringDecoder.Decode("") + cidd + StringDecoder.Decode("XwA=") + j + StringDecoder.Decode("") + j + StringDecoder.Decode("XQA8AC8AYQA+AA==");
+                            pageLinks = pageLinks + StringDecoder.Decode("") + cidd + StringDecoder.Decode("XwA=") + j + StringDecoder.Decode("") + j + StringDecoder.Decode("XQA8AC8AYQA+AA==");
                         }
                     }
                     else if (cd > sn && gs > sn && gs + sn <= cd)
                     {
-                        jd = Convert.ToInt32((gs - 1) / sn);
-                        for (int j = jd * sn + 1; j < jd * sn + sn + 1; j++)
+                        pageGroup = (gs - 1) / sn;
+                        for (int j = pageGroup * sn + 1; j < pageGroup * sn + sn + 1; j++)
                         {
-                            ssss = ssss + StringDecoder.Decode("") + cidd + StringDecoder.Decode("XwA=") + j + StringDecoder.Decode("") + j + StringDecoder.Decode("XQA8AC8AYQA+AA==");
+                            pageLinks = pageLinks + StringDecoder.Decode("") + cidd + StringDecoder.Decode("XwA=") + j + StringDecoder.Decode("") + j + StringDecoder.Decode("XQA8AC8AYQA+AA==");
                         }
                     }
                     else if (gs + sn > cd && cd > sn && gs > sn)
                     {
-                        jd = Convert.ToInt32((gs - 1) / sn);
-                        for (int j = jd * sn + 1; j < cd + 1; j++)
+                        pageGroup = (gs - 1) / sn;
+                        for (int j = pageGroup * sn + 1; j < cd + 1; j++)
                         {
-                            ssss = ssss + StringDecoder.Decode("") + cidd + StringDecoder.Decode("XwA=") + j + StringDecoder.Decode("") + j + StringDecoder.Decode("XQA8AC8AYQA+AA==");
+                            pageLinks = pageLinks + StringDecoder.Decode("") + cidd + StringDecoder.Decode("XwA=") + j + StringDecoder.Decode("") + j + StringDecoder.Decode("XQA8AC8AYQA+AA==");
                         }
                     }
                 }
@@ -681,15 +681,15 @@ public partial class Create
                         gse = StringDecoder.Decode("") + cidd + StringDecoder.Decode("XwA=") + (gs + 1) + StringDecoder.Decode("LgBoAHQAbQBsAD4AC04ATnWYPAAvAGEAPgAgAHwAIAA8AGEAIABoAHIAZQBmAD0AYwBkAF8AdABfAHMAXwA=") + cidd + StringDecoder.Decode("XwA=") + cd + StringDecoder.Decode("");
                     }
 
-                    cShtml = ssss + gse;
+                    cShtml = pageLinks + gse;
                 }
                 else if (cnt == rowc)
                 {
-                    cShtml = StringDecoder.Decode("IAA8AGEAIABoAHIAZQBmAD0AYwBkAF8AdABfAHMAXwA=") + cidd + StringDecoder.Decode("XwAxAC4AaAB0AG0AbAA+AJaZdZg8AC8AYQA+AAAwfAAAMDwAYQAgAGgAcgBlAGYAPQBjAGQAXwB0AF8AcwBfAA==") + cidd + StringDecoder.Decode("XwA=") + (gs - 1) + StringDecoder.Decode("") + ssss;
+                    cShtml = StringDecoder.Decode("IAA8AGEAIABoAHIAZQBmAD0AYwBkAF8AdABfAHMAXwA=") + cidd + StringDecoder.Decode("XwAxAC4AaAB0AG0AbAA+AJaZdZg8AC8AYQA+AAAwfAAAMDwAYQAgAGgAcgBlAGYAPQBjAGQAXwB0AF8AcwBfAA==") + cidd + StringDecoder.Decode("XwA=") + (gs - 1) + StringDecoder.Decode("") + pageLinks;
                 }
                 else
                 {
-                    cShtml = StringDecoder.Decode("") + cidd + StringDecoder.Decode("XwAxAC4AaAB0AG0AbAA+AJaZdZg8AC8AYQA+AAAwfAAAMDwAYQAgAGgAcgBlAGYAPQBjAGQAXwB0AF8AcwBfAA==") + cidd + StringDecoder.Decode("XwA=") + (gs - 1) + StringDecoder.Decode("") + ssss + StringDecoder.Decode("") + cidd + StringDecoder.Decode("XwA=") + (gs + 1) + StringDecoder.Decode("LgBoAHQAbQBsAD4AC04ATnWYPAAvAGEAPgAAMHwAIAA8AGEAIABoAHIAZQBmAD0AYwBkAF8AdABfAHMAXwA=") + cidd + StringDecoder.Decode("XwA=") + cd + StringDecoder.Decode("");
+                    cShtml = StringDecoder.Decode("") + cidd + StringDecoder.Decode("XwAxAC4AaAB0AG0AbAA+AJaZdZg8AC8AYQA+AAAwfAAAMDwAYQAgAGgAcgBlAGYAPQBjAGQAXwB0AF8AcwBfAA==") + cidd + StringDecoder.Decode("XwA=") + (gs - 1) + StringDecoder.Decode("") + pageLinks + StringDecoder.Decode("") + cidd + StringDecoder.Decode("XwA=") + (gs + 1) + StringDecoder.Decode("LgBoAHQAbQBsAD4AC04ATnWYPAAvAGEAPgAAMHwAIAA8AGEAIABoAHIAZQBmAD0AYwBkAF8AdABfAHMAXwA=") + cidd + StringDecoder.Decode("XwA=") + cd + StringDecoder.Decode("");
                 }
 
                 cShtml = StringDecoder.Decode("") + rowc + StringDecoder.Decode("IABhZ7CLVV8gACAAU19NUnWYL2YgAA==") + gs + StringDecoder.Decode("LwA=") + cd + StringDecoder.Decode("IAB1mCAAADA=") + cShtml.Replace(StringDecoder.Decode("") + cidd + StringDecoder.Decode("XwA=") + gs + StringDecoder.Decode("") + gs + StringDecoder.Decode("XQA8AC8AYQA+AA=="), StringDecoder.Decode("PABiAD4A") + gs + StringDecoder.Decode("PAAvAGIAPgA="));
@@ -749,16 +749,16 @@ public partial class Create
                             iamgesrc=itemMatch.Groups[StringDecoder.Decode("cwByAGMA")].ToString();
                             hrefsrc=itemMatch.Groups[StringDecoder.Decode("cwByAGMA")].ToString().Split('.')[0]+StringDecoder.Decode("XwB4AC4A")+itemMatch.Groups[StringDecoder.Decode("cwByAGMA")].ToString().Split('.')[1];
                           }
-                          string dddddd=string.Empty;
+                          string pathPrefix=string.Empty;
                           if(System.Configuration.ConfigurationManager.AppSettings["VirtualDir"]!=null&&System.Configuration.ConfigurationManager.AppSettings["VirtualDir"].ToString()!="")
                           {
-                              dddddd=StringDecoder.Decode("");
+                              pathPrefix=StringDecoder.Decode("");
                           }
                           else
                          {
-                              dddddd=StringDecoder.Decode("LgAuAC8A");
+                              pathPrefix=StringDecoder.Decode("LgAuAC8A");
                           }
-                          sheadadd_rg+=StringDecoder.Decode("IABbACIA")+dddddd+System.Configuration.ConfigurationManager.AppSettings["VirtualDir"]+StringDecoder.Decode("LwA=")+hrefsrc+StringDecoder.Decode("IgAsACIAIgAsACIA")+word+StringDecoder.Decode("IgAsACIA")+dddddd+System.Configuration.ConfigurationManager.AppSettings["VirtualDir"]+StringDecoder.Decode("LwA=")+iamgesrc+StringDecoder.Decode("IgBdAA==");
+                          sheadadd_rg+=StringDecoder.Decode("IABbACIA")+pathPrefix+System.Configuration.ConfigurationManager.AppSettings["VirtualDir"]+StringDecoder.Decode("LwA=")+hrefsrc+StringDecoder.Decode("IgAsACIAIgAsACIA")+word+StringDecoder.Decode("IgAsACIA")+pathPrefix+System.Configuration.ConfigurationManager.AppSettings["VirtualDir"]+StringDecoder.Decode("LwA=")+iamgesrc+StringDecoder.Decode("IgBdAA==");
                           sheadadd_rg+=StringDecoder.Decode("LAA=");
                         }
                         if(sheadadd_rg.Length>0)
@@ -812,7 +812,7 @@ public partial class Create
                   {
                       stuij=dci.Tables[0].Rows[0][StringDecoder.Decode("YgBqAA==")].ToString();
                   }
-                string ssssss = "";
+                string topicList = "";
                 
                 DataSet dzt=new TopicDB().Getallzt(Convert.ToInt32(cidd));
               
@@ -825,11 +825,11 @@ public partial class Create
           
               if(dzt.Tables[0].Rows[k][StringDecoder.Decode("")].ToString()==StringDecoder.Decode("MAA="))
                {
-              ssssss += StringDecoder.Decode("") + dzt.Tables[0].Rows[k][StringDecoder.Decode("")].ToString() + StringDecoder.Decode("") + dzt.Tables[0].Rows[k][StringDecoder.Decode("egB0AG4AYQBtAGUA")].ToString() + StringDecoder.Decode("PAAvAGEAPgA8AC8AbABpAD4A");
+              topicList += StringDecoder.Decode("") + dzt.Tables[0].Rows[k][StringDecoder.Decode("")].ToString() + StringDecoder.Decode("") + dzt.Tables[0].Rows[k][StringDecoder.Decode("egB0AG4AYQBtAGUA")].ToString() + StringDecoder.Decode("PAAvAGEAPgA8AC8AbABpAD4A");
               }
               else
               {
-              ssssss += StringDecoder.Decode("") + dzt.Tables[0].Rows[k][StringDecoder.Decode("egB0AGwAagA=")].ToString() + StringDecoder.Decode("") + dzt.Tables[0].Rows[k][StringDecoder.Decode("egB0AG4AYQBtAGUA")].ToString() + StringDecoder.Decode("PAAvAGEAPgA8AC8AbABpAD4A");
+              topicList += StringDecoder.Decode("") + dzt.Tables[0].Rows[k][StringDecoder.Decode("egB0AGwAagA=")].ToString() + StringDecoder.Decode("") + dzt.Tables[0].Rows[k][StringDecoder.Decode("egB0AG4AYQBtAGUA")].ToString() + StringDecoder.Decode("PAAvAGEAPgA8AC8AbABpAD4A");
               }
               }
               catch
@@ -1156,7 +1156,7 @@ public partial class Create
                     fileContent = fileContent.Replace(StringDecoder.Decode(""), cShtml);
                     fileContent = fileContent.Replace(StringDecoder.Decode(""), scateories);
                     fileContent = fileContent.Replace(StringDecoder.Decode(""), itemxunz);
-                    fileContent = fileContent.Replace(StringDecoder.Decode("JAB6AHQAbABiAA=="), ssssss); //专题的
+                    fileContent = fileContent.Replace(StringDecoder.Decode("JAB6AHQAbABiAA=="), topicList); //专题的
                     fileContent = fileContent.Replace(StringDecoder.Decode(""), dci.Tables[0].Rows[0][StringDecoder.Decode("bgBhAG0AZQA=")].ToString());
                     fileContent = fileContent.Replace(StringDecoder.Decode("JAByAHgAbABiAA=="), jclcp20x);
                     fileContent = fileContent.Replace(StringDecoder.Decode(""), WebUtils.GetNewss(0, 5, 13, StringDecoder.Decode("agBpAGEAbgAuAGoAcABnAA=="), "", "", 0));//信息中心
@@ -1199,7 +1199,7 @@ public partial class Create
 
                     xh = 0;
                     ss = "";
-                    ssss = "";
+                    pageLinks = "";
             }
         
         }
