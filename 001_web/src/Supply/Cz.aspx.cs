@@ -931,16 +931,16 @@ public class Cz : System.Web.UI.Page
                         }
                         else if (pageCount > g && k > g && k + g <= pageCount)
                         {
-                            int of = (int)((k - 1) / g);
-                            for (p = of * g + 1; p < of * g + g + 1; p++)
+                            int pageGroup = (k - 1) / g;
+                            for (p = pageGroup * g + 1; p < pageGroup * g + g + 1; p++)
                             {
                                 page = page + StringDecoder.Decode("") + cid + StringDecoder.Decode("XwA=") + p + StringDecoder.Decode("") + p + StringDecoder.Decode("XQA8AC8AYQA+AA==");
                             }
                         }
                         else if (k + g > pageCount && pageCount > g && k > g)
                         {
-                            int of = (int)((k - 1) / g);
-                            for (p = of * g + 1; p < pageCount + 1; p++)
+                            int pageGroup = (k - 1) / g;
+                            for (p = pageGroup * g + 1; p < pageCount + 1; p++)
                             {
                                 page = page + StringDecoder.Decode("") + cid + StringDecoder.Decode("XwA=") + p + StringDecoder.Decode("") + p + StringDecoder.Decode("XQA8AC8AYQA+AA==");
                             }
@@ -972,16 +972,16 @@ public class Cz : System.Web.UI.Page
                         }
                         else if (pageCount > g && k > g && k + g <= pageCount)
                         {
-                            int of = (int)((k - 1) / g);
-                            for (p = of * g + 1; p < of * g + g + 1; p++)
+                            int pageGroup = (k - 1) / g;
+                            for (p = pageGroup * g + 1; p < pageGroup * g + g + 1; p++)
                             {
                                 page = page + StringDecoder.Decode("") + cid + StringDecoder.Decode("XwA=") + p + StringDecoder.Decode("") + p + StringDecoder.Decode("XQA8AC8AYQA+AA==");
                             }
                         }
                         else if (k + g > pageCount && pageCount > g && k > g)
                         {
-                            int of = (int)((k - 1) / g);
-                            for (p = of * g + 1; p < pageCount + 1; p++)
+                            int pageGroup = (k - 1) / g;
+                            for (p = pageGroup * g + 1; p < pageCount + 1; p++)
                             {
                                 page = page + StringDecoder.Decode("") + cid + StringDecoder.Decode("XwA=") + p + StringDecoder.Decode("") + p + StringDecoder.Decode("XQA8AC8AYQA+AA==");
                             }
