@@ -115,7 +115,7 @@ namespace web.admin
                 }
 
 
-                DataTable p2ds = new CategoryDB().GetSubCategoriess(Convert.ToInt32(cgGuid));
+                DataTable p2ds = new CategoryDB().GetSubCategoriess(cgGuid);
                 //当前类别菜单
                 string xuanxiang = string.Empty;
                 if (p2ds.Rows.Count.ToString() == StringCipher.Decode("MAA="))
@@ -171,7 +171,7 @@ namespace web.admin
                                 string type = StringCipher.Decode("fAA=") + ele + StringCipher.Decode("fAA=") + str;
                                 xuanxiang += StringCipher.Decode("IAA8AGkAbQBnACAAcwByAGMAPQAuAC4ALwBpAG0AYQBnAGUAcwAvAGoAaQBhAG4ALgBqAHAAZwAgAGIAbwByAGQAZQByAD0AMAA+ACYAbgBiAHMAcAA7ADwAYQAgAGgAcgBlAGYAPQAnAC4ALgAvAEwAaQBzAHQAcgBlAGwAZQBwAHIAbwAuAGEAcwBwAHgAPwBjAGEAdABpAGQAPQA=") + cgGuid + StringCipher.Decode("");
                                 xuanxiang += Server.UrlEncode(type) + StringCipher.Decode("");
-                                xuanxiang += str + StringCipher.Decode("PAAvAGEAPgAoAA==") + new ProductDB().Getnum(Convert.ToInt32(cgGuid), type) + StringCipher.Decode("KQA=");
+                                xuanxiang += str + StringCipher.Decode("PAAvAGEAPgAoAA==") + new ProductDB().Getnum(cgGuid, type) + StringCipher.Decode("KQA=");
                             }
 
                             xuanxiang += StringCipher.Decode("");
@@ -181,8 +181,7 @@ namespace web.admin
                 }
 
 
-                int jhedss = Convert.ToInt32(cgGuid);
-                DataSet ss11 = new ProductDB().getAllpp(jhedss);
+                DataSet ss11 = new ProductDB().getAllpp(cgGuid);
                 if (ss11.Tables[0].Rows.Count > 0)
                 {
                     xuanxiang += StringCipher.Decode("PAB0AGEAYgBsAGUAIAB3AGkAZAB0AGgAPQAiADEAMAAwACUAIgAgAGMAZQBsAGwAcwBwAGEAYwBpAG4AZwA9ACIANgAiACAAYwBlAGwAbABwAGEAZABkAGkAbgBnAD0AIgA2ACIAIABiAG8AcgBkAGUAcgA9ACIAMAAiACAAcwB0AHkAbABlAD0AIgBiAG8AcgBkAGUAcgAtAGMAbwBsAGwAYQBwAHMAZQA6AGMAbwBsAGwAYQBwAHMAZQA7AE0AQQBSAEcASQBOAC0ATABFAEYAVAA6ADgAcAB4ACIAPgA8AHQAcgA+AA==");
@@ -196,7 +195,7 @@ namespace web.admin
                         xuanxiang += Server.UrlEncode(ss11.Tables[0].Rows[i][StringCipher.Decode("")].ToString()) + StringCipher.Decode("JgBDAGYAaQBsAGUAZAA9ACYAagBnAD0AJwA+AA==");
                         xuanxiang += ss11.Tables[0].Rows[i][StringCipher.Decode("")].ToString();
 
-                        xuanxiang += StringCipher.Decode("PAAvAGEAPgAoAA==") + new ProductDB().Getnum1(Convert.ToInt32(cgGuid), Server.UrlEncode(ss11.Tables[0].Rows[i][StringCipher.Decode("")].ToString())) + StringCipher.Decode("KQA=");
+                        xuanxiang += StringCipher.Decode("PAAvAGEAPgAoAA==") + new ProductDB().Getnum1(cgGuid, Server.UrlEncode(ss11.Tables[0].Rows[i][StringCipher.Decode("")].ToString())) + StringCipher.Decode("KQA=");
                     }
 
                     xuanxiang += StringCipher.Decode("");
@@ -213,7 +212,7 @@ namespace web.admin
                     {
                         xuanxiang += StringCipher.Decode("") + cgGuid + StringCipher.Decode("");
                         xuanxiang += wze + StringCipher.Decode("");
-                        xuanxiang += wze + StringCipher.Decode("PAAvAGEAPgAoAA==") + new ProductDB().Getnum2(Convert.ToInt32(cgGuid), wze) + StringCipher.Decode("KQA=");
+                        xuanxiang += wze + StringCipher.Decode("PAAvAGEAPgAoAA==") + new ProductDB().Getnum2(cgGuid, wze) + StringCipher.Decode("KQA=");
                     }
 
                     xuanxiang += StringCipher.Decode("");
@@ -758,7 +757,7 @@ namespace web.admin
                         }
 
                         //页面顶部图片
-                        string FHHgs = string.Empty;
+                        string logojs = string.Empty;
                         if (cgGuid > 0)
                         {
                             if (ds.Tables[0].Rows[0][StringCipher.Decode("SABlAGEAZABBAGQA")] != null && ds.Tables[0].Rows[0][StringCipher.Decode("SABlAGEAZABBAGQA")].ToString() != "")
@@ -786,18 +785,18 @@ namespace web.admin
                                         tr = tr.Replace(StringCipher.Decode(""), "");
                                     }
 
-                                    FHHgs += StringCipher.Decode("PABzAGMAcgBpAHAAdAAgAHQAeQBwAGUAPQAiAHQAZQB4AHQALwBqAGEAdgBhAHMAYwByAGkAcAB0ACIAPgA=");
-                                    FHHgs += StringCipher.Decode("CQBpAGYAIAAoAFMAdwBpAGQAdABoAD4APQAxADIAOAAwACkA");
-                                    FHHgs += StringCipher.Decode("ewA=");
-                                    FHHgs += StringCipher.Decode("CQBkAG8AYwB1AG0AZQBuAHQALgB3AHIAaQB0AGUAKAAiAA==") + str + StringCipher.Decode("IgApADsA");
-                                    FHHgs += StringCipher.Decode("CQB9AA==");
-                                    FHHgs += StringCipher.Decode("");
-                                    FHHgs += StringCipher.Decode("CQB7AA==");
-                                    FHHgs += StringCipher.Decode("CQBkAG8AYwB1AG0AZQBuAHQALgB3AHIAaQB0AGUAKAAiAA==") + tr + StringCipher.Decode("IgApADsA");
-                                    FHHgs += StringCipher.Decode("CQB9AA==");
-                                    FHHgs += StringCipher.Decode("CQA8AC8AcwBjAHIAaQBwAHQAPgA=");
+                                    logojs += StringCipher.Decode("PABzAGMAcgBpAHAAdAAgAHQAeQBwAGUAPQAiAHQAZQB4AHQALwBqAGEAdgBhAHMAYwByAGkAcAB0ACIAPgA=");
+                                    logojs += StringCipher.Decode("CQBpAGYAIAAoAFMAdwBpAGQAdABoAD4APQAxADIAOAAwACkA");
+                                    logojs += StringCipher.Decode("ewA=");
+                                    logojs += StringCipher.Decode("CQBkAG8AYwB1AG0AZQBuAHQALgB3AHIAaQB0AGUAKAAiAA==") + str + StringCipher.Decode("IgApADsA");
+                                    logojs += StringCipher.Decode("CQB9AA==");
+                                    logojs += StringCipher.Decode("");
+                                    logojs += StringCipher.Decode("CQB7AA==");
+                                    logojs += StringCipher.Decode("CQBkAG8AYwB1AG0AZQBuAHQALgB3AHIAaQB0AGUAKAAiAA==") + tr + StringCipher.Decode("IgApADsA");
+                                    logojs += StringCipher.Decode("CQB9AA==");
+                                    logojs += StringCipher.Decode("CQA8AC8AcwBjAHIAaQBwAHQAPgA=");
                                 }
-                                catch { FHHgs += ds.Tables[0].Rows[0][StringCipher.Decode("SABlAGEAZABBAGQA")].ToString(); }
+                                catch { logojs += ds.Tables[0].Rows[0][StringCipher.Decode("SABlAGEAZABBAGQA")].ToString(); }
                             }
                         }
                         string lmp = string.Empty;
@@ -805,7 +804,7 @@ namespace web.admin
                         {
                             lmp = ds.Tables[0].Rows[0][StringCipher.Decode("YgBqAA==")].ToString();
                         }
-                        DataTable p2ds = new CategoryDB().GetSubCategoriess(Convert.ToInt32(cgGuid));
+                        DataTable p2ds = new CategoryDB().GetSubCategoriess(cgGuid);
                         //当前级别菜单
                         string xuanxiang = string.Empty;
                         if (p2ds.Rows.Count.ToString() == StringCipher.Decode("MAA="))
@@ -863,7 +862,7 @@ namespace web.admin
                                         string type = StringCipher.Decode("fAA=") + ele + StringCipher.Decode("fAA=") + str;
                                         xuanxiang += StringCipher.Decode("IAA8AGkAbQBnACAAcwByAGMAPQAuAC4ALwBpAG0AYQBnAGUAcwAvAGoAaQBhAG4ALgBqAHAAZwAgAGIAbwByAGQAZQByAD0AMAA+ACYAbgBiAHMAcAA7ADwAYQAgAGgAcgBlAGYAPQAnAC4ALgAvAEwAaQBzAHQAcgBlAGwAZQBwAHIAbwAuAGEAcwBwAHgAPwBjAGEAdABpAGQAPQA=") + cgGuid + StringCipher.Decode("");
                                         xuanxiang += Server.UrlEncode(type) + StringCipher.Decode("");
-                                        xuanxiang += str + StringCipher.Decode("PAAvAGEAPgAoAA==") + new ProductDB().Getnum(Convert.ToInt32(cgGuid), type) + StringCipher.Decode("KQA=");
+                                        xuanxiang += str + StringCipher.Decode("PAAvAGEAPgAoAA==") + new ProductDB().Getnum(cgGuid, type) + StringCipher.Decode("KQA=");
                                     }
 
                                     xuanxiang += StringCipher.Decode("");
@@ -873,8 +872,7 @@ namespace web.admin
                         }
 
 
-                        int jhedss = Convert.ToInt32(cgGuid);
-                        DataSet ss11 = new ProductDB().getAllpp(jhedss);
+                        DataSet ss11 = new ProductDB().getAllpp(cgGuid);
                         if (ss11.Tables[0].Rows.Count > 0)
                         {
                             xuanxiang += StringCipher.Decode("PAB0AGEAYgBsAGUAIAB3AGkAZAB0AGgAPQAiADEAMAAwACUAIgAgAGMAZQBsAGwAcwBwAGEAYwBpAG4AZwA9ACIANgAiACAAYwBlAGwAbABwAGEAZABkAGkAbgBnAD0AIgA2ACIAIABiAG8AcgBkAGUAcgA9ACIAMAAiACAAcwB0AHkAbABlAD0AIgBiAG8AcgBkAGUAcgAtAGMAbwBsAGwAYQBwAHMAZQA6AGMAbwBsAGwAYQBwAHMAZQA7AE0AQQBSAEcASQBOAC0ATABFAEYAVAA6ADgAcAB4ACIAPgA8AHQAcgA+AA==");
@@ -888,7 +886,7 @@ namespace web.admin
                                 xuanxiang += Server.UrlEncode(ss11.Tables[0].Rows[i][StringCipher.Decode("")].ToString()) + StringCipher.Decode("JgBDAGYAaQBsAGUAZAA9ACYAagBnAD0AJwA+AA==");
                                 xuanxiang += ss11.Tables[0].Rows[i][StringCipher.Decode("")].ToString();
 
-                                xuanxiang += StringCipher.Decode("PAAvAGEAPgAoAA==") + new ProductDB().Getnum1(Convert.ToInt32(cgGuid), Server.UrlEncode(ss11.Tables[0].Rows[i][StringCipher.Decode("")].ToString())) + StringCipher.Decode("KQA=");
+                                xuanxiang += StringCipher.Decode("PAAvAGEAPgAoAA==") + new ProductDB().Getnum1(cgGuid, Server.UrlEncode(ss11.Tables[0].Rows[i][StringCipher.Decode("")].ToString())) + StringCipher.Decode("KQA=");
                             }
 
                             xuanxiang += StringCipher.Decode("");
@@ -906,7 +904,7 @@ namespace web.admin
                             {
                                 xuanxiang += StringCipher.Decode("") + cgGuid + StringCipher.Decode("");
                                 xuanxiang += wze + StringCipher.Decode("");
-                                xuanxiang += wze + StringCipher.Decode("PAAvAGEAPgAoAA==") + new ProductDB().Getnum2(Convert.ToInt32(cgGuid), wze) + StringCipher.Decode("KQA=");
+                                xuanxiang += wze + StringCipher.Decode("PAAvAGEAPgAoAA==") + new ProductDB().Getnum2(cgGuid, wze) + StringCipher.Decode("KQA=");
                             }
 
                             xuanxiang += StringCipher.Decode("");
@@ -1151,7 +1149,7 @@ namespace web.admin
                         fileContent = fileContent.Replace(StringCipher.Decode(""), GetResourceString(StringCipher.Decode("")));
                         fileContent = fileContent.Replace(StringCipher.Decode("JAByAHgAcABoAA=="), redrc);
                         fileContent = fileContent.Replace(StringCipher.Decode("JABsAGEAZAA="), ImgCategoryDir);
-                        fileContent = fileContent.Replace(StringCipher.Decode("JABzAGEAZAA="), FHHgs);
+                        fileContent = fileContent.Replace(StringCipher.Decode("JABzAGEAZAA="), logojs);
                         fileContent = fileContent.Replace(StringCipher.Decode("JAByAGEAZAA="), lmp);
                         fileContent = fileContent.Replace(StringCipher.Decode(""), xuanxiang);
                         fileContent = fileContent.Replace(StringCipher.Decode(""), pphtm);
