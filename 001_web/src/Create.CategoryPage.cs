@@ -553,7 +553,7 @@ public partial class Create
     {
         for (int row = 0; row < dt_all.Rows.Count; row++)
         {
-            if (xh % hts == 0)
+            if (xh % categoryPageSize == 0)
             {
                 ss = ss + StringDecoder.Decode("PAB0AGEAYgBsAGUAIAB3AGkAZAB0AGgAPQAxADAAMAAlACAAYgBvAHIAZABlAHIAPQAwACAAYwBlAGwAbABzAHAAYQBjAGkAbgBnAD0AMAAgAGMAZQBsAGwAcABhAGQAZABpAG4AZwA9ADUAIABhAGwAaQBnAG4APQAiAGMAZQBuAHQAZQByACIAPgA8AHQAcgA+AA==");
             }
@@ -572,7 +572,7 @@ public partial class Create
                 ss = ss + StringDecoder.Decode("PAAvAHQAcgA+ADwAdAByAD4A");
             }
 
-            if (itemNo % hts == 0)
+            if (itemNo % categoryPageSize == 0)
             {
                 ss = ss + StringDecoder.Decode("");
             }
@@ -583,12 +583,12 @@ public partial class Create
             }
 
             xh++; cnt++; itemNo++;
-            if (xh == hts || cnt == rowc)
+            if (xh == categoryPageSize || cnt == rowc)
             {
                 gs++;
-                if (rowc % hts == 0)
+                if (rowc % categoryPageSize == 0)
                 {
-                    cd = rowc / hts;
+                    cd = rowc / categoryPageSize;
 
                     if (cd <= sn)
                     {
@@ -630,7 +630,7 @@ public partial class Create
                 }
                 else
                 {
-                    cd = rowc / hts + 1;
+                    cd = rowc / categoryPageSize + 1;
                     if (cd <= sn)
                     {
                         for (int j = 1; j < cd + 1; j++)

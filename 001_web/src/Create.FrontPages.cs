@@ -20,10 +20,10 @@ namespace web
         public CategoryDetails category = new CategoryDetails();
         public string HasSubCategory = string.Empty;
         /// <summary>
-        /// Products per page of a category page (hts) and of the product list (ee).
+        /// Products per page of a category page and of the product list.
         /// </summary>
-        public int hts = 24;
-        public int ee = 24;
+        public int categoryPageSize = 24;
+        public int listPageSize = 24;
 
         public string GetResourceString(string str)
         {

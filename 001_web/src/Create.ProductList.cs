@@ -156,7 +156,7 @@ namespace web
                 #region 二种情况页面生成，商品数量大于每页显示商品的数量，商品数量小于每页显示商品数量，相等情况一起生成
                 for (int i2 = 0; i2 < dt.Rows.Count; i2++)
                 {
-                    if ((pageItems % ee) == 0)
+                    if ((pageItems % listPageSize) == 0)
                     {
                         productcont += StringDecoder.Decode("PAB0AGEAYgBsAGUAIAB3AGkAZAB0AGgAPQAxADAAMAAlACAAYgBvAHIAZABlAHIAPQAwACAAYwBlAGwAbABwAGEAZABkAGkAbgBnAD0AMAAgAGMAZQBsAGwAcwBwAGEAYwBpAG4AZwA9ADAAIAA+ADwAdAByAD4A");
 
@@ -187,7 +187,7 @@ namespace web
                     {
                         productcont += StringDecoder.Decode("PAAvAHQAcgA+ADwAdAByAD4A");
                     }
-                    if ((itemNo % ee) == 0)
+                    if ((itemNo % listPageSize) == 0)
                     {
                         productcont += StringDecoder.Decode("");
                     }
@@ -198,12 +198,12 @@ namespace web
                     pageItems++;
                     done++;
                     itemNo++;
-                    if (pageItems == ee || done == productcount)
+                    if (pageItems == listPageSize || done == productcount)
                     {
                         num++;
-                        if ((productcount % ee) == 0)
+                        if ((productcount % listPageSize) == 0)
                         {
-                            total = productcount / ee;
+                            total = productcount / listPageSize;
                             if (total <= maxpage) //页码页数小于最大值
                             {
                                 for (i = 1; i < total + 1; i++)
@@ -256,7 +256,7 @@ namespace web
                         }
                         else
                         {
-                            total = (productcount / ee) + 1;
+                            total = (productcount / listPageSize) + 1;
                             if (total <= maxpage)
                             {
                                 for (i = 1; i < total + 1; i++)

@@ -38,7 +38,7 @@ namespace web.Template.moban
             this.dgOrderList.DataBind();
         }
 
-        private void BindData2()
+        private void BindDataByOrderNo()
         {
             OrderDB bdb = new OrderDB();
             DataTable orderstable = new DataTable();
@@ -215,7 +215,7 @@ namespace web.Template.moban
                     }
                     else
                     {
-                        this.BindData2();
+                        this.BindDataByOrderNo();
                     }
                 }
                 catch
